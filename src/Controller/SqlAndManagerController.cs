@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Unme.Common;
 using SolarStationMonitor.Model;
 using SolarStationMonitor.View;
 using SolarStationMonitor.View.Frame;
@@ -14,8 +13,9 @@ using SolarStationMonitor.View.UserControls;
 using SolarStationMonitor.Model.Data.SqlDatas;
 using SolarStationMonitor.MultiLanguage;
 using System.IO.Ports;
-using Modbus;
 using System.Data;
+using GlobalManager = SolarStationMonitor.Model.GlobalManager;
+using IView = SolarStationMonitor.View.IView;
 
 namespace SolarStationMonitor.Controller
 {
@@ -320,6 +320,11 @@ namespace SolarStationMonitor.Controller
                 GlobalManager.SerialPortManager.Default.Data.RemoveObserver(view);
             }
             else if (view is GlobalMonitoringControl)
+            {
+                GlobalManager.StationInfoManager.Default.Data.RemoveObserver(view);
+                GlobalManager.SerialPortManager.Default.Data.RemoveObserver(view);
+            }
+            else if (view is RunningStatusControl)
             {
                 GlobalManager.StationInfoManager.Default.Data.RemoveObserver(view);
                 GlobalManager.SerialPortManager.Default.Data.RemoveObserver(view);

@@ -7,6 +7,7 @@ using SolarStationMonitor.View;
 using SolarStationMonitor.View.Frame;
 using SolarStationMonitor.View.UserControls;
 using SolarStationMonitor.Model.Data.SettingsDatas;
+using IView = SolarStationMonitor.View.IView;
 
 namespace SolarStationMonitor.Controller
 {

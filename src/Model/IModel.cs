@@ -1,3 +1,5 @@
+using System;
+using SolarStationMonitor.Model.Action.ModbusOperations;
 using SolarStationMonitor.Model.Data;
 using SolarStationMonitor.Model.Data.SqlDatas;
 
@@ -45,6 +47,80 @@ namespace SolarStationMonitor.Model
         void UpdateToDataBase();
         void AddToDataBase();
         void DeleteFromDataBase();
+    }
+    /// <summary>
+    /// One station's device data: each Read/Write method talks to the station's controller over its
+    /// serial port and refreshes the matching IData, which notifies its observers. The methods block,
+    /// so callers queue them on Processor.
+    /// </summary>
+    interface IStationDataModel
+    {
+        bool IsRealTime { set; }
+        string StationName { get; }
+        string PortName { get; }
+        ModbusOperationProcessor Processor { get; }
+        bool IsManuallyControl { get; }
+
+        IData DeviceDateTime { get; }
+        IData DeviceInfo { get; }
+        IData LoadConfig { get; }
+        IData LedLoadConfig { get; }
+        IData LedLoadConfig2 { get; }
+        IData LedLoadConfig3 { get; }
+        IData LedLoadConfig4 { get; }
+        IData LogDataConfig { get; }
+        IData DeviceComParameterData { get; }
+        IData DataQueryConfig { get; }
+        IData ElogParameter { get; }
+        IData DeviceStatus { get; }
+        IData RealTimeData { get; }
+        IData StatisticsData { get; }
+        IData BatRatedParameter { get; }
+        IData ControlParameter { get; }
+        IData ControlParameter3 { get; }
+        IData ControlParameter1 { get; }
+        IData DeviceParameter { get; }
+        IData OperationStatus { get; }
+
+        void ReadDeviceComParameter();
+        void WriteDeviceComParameter(UInt16[] data);
+        void ReadDeviceDateTime();
+        void WriteDeviceDateTime(DateTime dateTime);
+        void SetDeviceID(byte newID);
+        byte ReadDeviceID();
+        void ReadDeviceInformation();
+        void ReadLoadConfiguration();
+        void WriteLoadConfiguration(UInt16[] data);
+        void ReadLedLoadConfiguration();
+        void ReadLedLoadConfiguration2();
+        void ReadLedLoadConfiguration3();
+        void ReadLedLoadConfiguration4();
+        void WriteLedLoadConfiguration(UInt16[] data);
+        void WriteLedLoadConfiguration2(UInt16[] data);
+        void WriteLedLoadConfiguration3(UInt16[] data);
+        void WriteLedLoadConfiguration4(UInt16[] data);
+        void WriteLoadManuallyControl(bool turnOnLoad);
+        void ReadDeviceStatus();
+        void ReadRealTimeData();
+        void ReadStatisticsData();
+        void ReadBatRateParameter();
+        void ReadControlParameter();
+        void ReadControlParameter1();
+        void ReadControlParameter3();
+        void WriteControlParameter(UInt16[] data);
+        void WriteControlParameter1(UInt16[] data);
+        void WriteControlParameter3(UInt16[] data);
+        void ReadDeviceParameter(int liBattery);
+        void WriteDeviceParameter(UInt16[] data, int liBattery);
+        void ClearStatisticsData();
+        void LogInRoot(string password);
+        void LogOutRoot(string password);
+        void RestoreDefault();
+        void SetTestMode(bool enterTestMode);
+        void TestLoad(bool loadOn);
+        int ReadDeviceVoltageLevel();
+        void ResetProcess(string portName);
+        void SetOperationStatus(string status, bool isError);
     }
     public interface IUserModel
     {

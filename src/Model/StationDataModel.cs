@@ -4,7 +4,7 @@ using System.IO.Ports;
 using SolarStationMonitor.Model.Action.ModbusOperations;
 using SolarStationMonitor.Model.Data.ModbusDatas;
 using SolarStationMonitor.Model.GlobalManager;
-using Modbus.Device;
+using SolarStationMonitor.Model.Data;
 
 namespace SolarStationMonitor.Model
 {
@@ -660,8 +660,7 @@ namespace SolarStationMonitor.Model
         public int ReadDeviceVoltageLevel()
         {
             var operation = OperationFactory.CreateDeviceVoltageLevelReadOperation(serialPort, slaveID);
-            // The first register is returned as the level; the cast from UInt16 to int never loses
-            // data.
+            // The operation already turns register 0x311D into the level (value / 1200 - 1).
             return operation.Operate()[0];
         }
         /// <summary>

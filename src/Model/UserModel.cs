@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using SolarStationMonitor.Model.Data;
 using SolarStationMonitor.Model.Data.SettingsDatas;
 using SolarStationMonitor.MultiLanguage;
 using SolarStationMonitor.Model.Action;

@@ -1,4 +1,3 @@
-using Unme.Common;
 
 namespace SolarStationMonitor.Settings
 {

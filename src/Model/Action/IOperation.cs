@@ -1,5 +1,4 @@
 using System;
-using Unme.Common;
 using SolarStationMonitor.Model.Data.SqlDatas;
 
 namespace SolarStationMonitor.Model.Action

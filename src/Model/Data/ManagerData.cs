@@ -35,12 +35,13 @@ namespace SolarStationMonitor.Model.Data
 
         /// <summary>
         /// The array contents are not read. This resets the record to modify mode with no station
-        /// name.
+        /// and no port name.
         /// </summary>
         public override void Initialize<T>(T[] data)
         {
             IsAddData = false;
             StationName = null;
+            PortName = null;
         }
 
         public override string[] GetDisplayArray()

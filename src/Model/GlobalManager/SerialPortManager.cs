@@ -59,6 +59,7 @@ namespace SolarStationMonitor.Model.GlobalManager
         {
             serialPortList.Remove(serialPort);
             DeleteSerialPortFromDB(serialPort);
+            StationDataManager.Default.Initialize();
             data.IsAddData = false;
             data.PortName = serialPort.PortName;
             data.NotifyObserver();

@@ -251,6 +251,7 @@ namespace SolarStationMonitor.View.Frame
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Tag = "DeviceComParameter";
             this.Text = "DeviceComParameterForm";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceComParameterForm_FormClosed);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

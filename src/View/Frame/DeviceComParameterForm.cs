@@ -185,6 +185,14 @@ namespace SolarStationMonitor.View.Frame
             controller.RequestWriteDeviceComParameter(stationNameComboBox.Text, this);
         }
 
+        private void DeviceComParameterForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            controller.RequestRemoveObserver(this);
+            // Resumes the monitor only if the constructor paused it.
+            if (pauseMonitor)
+                mediator.ColleagueChanged("StartFromPause");
+        }
+
         private void baudRateComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             baudRateValue = baudRateComboBox.SelectedIndex;

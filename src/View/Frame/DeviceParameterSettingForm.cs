@@ -224,9 +224,9 @@ namespace SolarStationMonitor.View.Frame
                         // least one entry past the box count.
                         for (int i = (CurrentTextBoxes.Length - 1); i < (CurrentTextBoxes.Length); i++)
                         {
-                            // Each display value holds two characters; Asc2 returns the low byte
-                            // before the high byte. The value 0x3132 becomes "21", and two values
-                            // make up the four visible characters.
+                            // Each display value holds two characters; Asc2 returns the high byte
+                            // before the low byte, as WriteOperationArray packs them. The value
+                            // 0x3132 becomes "12", and two values make up the four visible characters.
                             CurrentTextBoxes[i].Text = Asc2(displayDatas[i]) + Asc2(displayDatas[i + 1]);
                         }
                     }
@@ -348,27 +348,28 @@ namespace SolarStationMonitor.View.Frame
             controller.RequestWriteDeviceParameter(stationNameComboBox.Text, liBattery, this);
         }
         /// <summary>
-        /// Mode 1 looks at the last two boxes in CurrentTextBoxes; every other mode looks at all
-        /// but the last two. The result comes from the last box examined, because each iteration
-        /// overwrites isNull.
+        /// Mode 1 looks at the two Li limit boxes (5 and 6), mode 2 at the password box (7) and
+        /// every other mode at the first five boxes. Any empty box examined makes the result true.
         /// </summary>
         private bool InputNull()
         {
             bool isNull=false;
             if (this.liBattery == 1)
             {
-                for (int i = CurrentTextBoxes.Length -2; i < CurrentTextBoxes.Length; i++)
+                for (int i = CurrentTextBoxes.Length -3; i < CurrentTextBoxes.Length - 1; i++)
                 {
                     if (CurrentTextBoxes[i].Text == "") isNull = true;
-                    else isNull = false;
                 }
+            }
+            else if (this.liBattery == 2)
+            {
+                isNull = CurrentTextBoxes[CurrentTextBoxes.Length - 1].Text == "";
             }
             else
             {
-                for (int i = 0; i < CurrentTextBoxes.Length - 2; i++)
+                for (int i = 0; i < CurrentTextBoxes.Length - 3; i++)
                 {
                     if (CurrentTextBoxes[i].Text == "") isNull = true;
-                    else isNull = false;
                 }
             }
             return isNull;
@@ -537,8 +538,6 @@ namespace SolarStationMonitor.View.Frame
                 return;
             }
 
-            if (!LiValuesInRange()) return;
-
             this.SetStationNameComboBoxUnable();
             controller.RequestWriteDeviceParameter(stationNameComboBox.Text, liBattery, this);
         }
@@ -567,8 +566,8 @@ namespace SolarStationMonitor.View.Frame
        public static string Asc2(string character)
        {
            int value = Convert.ToInt32(character);
-           // The value is truncated to 16 bits. The low byte becomes the first character and the
-           // high byte the second.
+           // The value is truncated to 16 bits. The high byte becomes the first character and the
+           // low byte the second.
            int dig1Val = ((ushort)value) & (0xff);
            int dig2Val = (((ushort)value) & (0xff00)) >> 8;
            System.Text.ASCIIEncoding aSCIIEncoding1 = new System.Text.ASCIIEncoding();
@@ -577,7 +576,7 @@ namespace SolarStationMonitor.View.Frame
            Byte[] asciiBuffer2 = { (Byte)dig2Val };
            String dig2 = aSCIIEncoding1.GetString(asciiBuffer2);
 
-           return dig1 + dig2;
+           return dig2 + dig1;
        }
 
         protected override void Dispose( bool disposing )

@@ -6,14 +6,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
 using SolarStationMonitor.Controller;
-using SolarStationMonitor.Model.Alarm;
 using SolarStationMonitor.Model.Data;
 using SolarStationMonitor.Model.Data.ModbusDatas;
 using SolarStationMonitor.View.Mediator;
-using SolarStationMonitor.View.MainObject;
-using SolarStationMonitor.View.ChartControlHelper;
-using SolarStationMonitor.View.Main;
-using SolarStationMonitor.View.Domain;
 using SolarStationMonitor.Model;
 using SolarStationMonitor.MultiLanguage;
 
@@ -22,8 +17,8 @@ namespace SolarStationMonitor.View.Frame
     /// <summary>
     /// ELog参数设置窗口。
     /// </summary>
-    /// <seealso cref="SolarStationMonitor.View.Frame.IView" />
-    public class ElogParameterSettingForm : Form, IView
+    /// <seealso cref="SolarStationMonitor.View.IView" />
+    public class ElogParameterSettingForm : Form, View.IView
     {
         private IContainer components;
         private Label controllerIDLabel;

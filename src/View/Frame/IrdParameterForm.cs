@@ -5,7 +5,6 @@ using SolarStationMonitor.Controller;
 using SolarStationMonitor.View.Mediator;
 using SolarStationMonitor.Model.Data;
 using SolarStationMonitor.Model.Data.ModbusDatas;
-using SolarStationMonitor.Model.Device;
 using SolarStationMonitor.MultiLanguage;
 using System.ComponentModel;
 
@@ -393,6 +392,7 @@ namespace SolarStationMonitor.View.Frame
             this.readControllerButton.Tag = "Read";
             this.readControllerButton.Text = "Read";
             this.readControllerButton.UseVisualStyleBackColor = true;
+            this.readControllerButton.Click += new System.EventHandler(this.readDeviceButton_Click);
             // 
             // writeControllerButton
             // 
@@ -404,6 +404,7 @@ namespace SolarStationMonitor.View.Frame
             this.writeControllerButton.Tag = "Write";
             this.writeControllerButton.Text = "Write";
             this.writeControllerButton.UseVisualStyleBackColor = true;
+            this.writeControllerButton.Click += new System.EventHandler(this.updateDeviceButton_Click);
             // 
             // controllerIDLabel
             // 
@@ -444,6 +445,7 @@ namespace SolarStationMonitor.View.Frame
             this.stationNameComboBox.Name = "stationNameComboBox";
             this.stationNameComboBox.Size = new System.Drawing.Size(97, 20);
             this.stationNameComboBox.TabIndex = 59;
+            this.stationNameComboBox.SelectedIndexChanged += new System.EventHandler(this.stationNameComboBox_SelectedIndexChanged);
             // 
             // IrdGroupBox
             // 
@@ -471,6 +473,7 @@ namespace SolarStationMonitor.View.Frame
             this.Name = "IrdParameterForm";
             this.Tag = "IrdParameter";
             this.Text = "IrdParameterForm";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceParameterSettingForm_FormClosed);
             this.mode1Panel.ResumeLayout(false);
             this.mode1Panel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.IrdPeriod5NumericUpDown)).EndInit();

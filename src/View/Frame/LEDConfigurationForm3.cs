@@ -8,7 +8,6 @@ using Unme.Common;
 using System.Collections.Generic;
 using SolarStationMonitor.Model.Data.ModbusDatas;
 using SolarStationMonitor.Model.Data;
-using SolarStationMonitor.Model.Utility;
 using Modbus.Utility;
 using SolarStationMonitor.View.Mediator;
 using SolarStationMonitor.Properties;

@@ -5,12 +5,10 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using SolarStationMonitor.Controller;
-using SolarStationMonitor.Global;
 using SolarStationMonitor.Model.Data;
 using SolarStationMonitor.Model.Data.ModbusDatas;
 using SolarStationMonitor.MultiLanguage;
 using SolarStationMonitor.Properties;
-using SolarStationMonitor.User;
 using SolarStationMonitor.View.Mediator;
 
 namespace SolarStationMonitor.View.Frame
@@ -999,7 +997,7 @@ namespace SolarStationMonitor.View.Frame
 
         private void IrdButton_Click(object sender, EventArgs e)
         {
-            IrdParameterForm form = new IrdParameterForm(manager.ModbusController, mediator);
+            IrdParameterForm form = new IrdParameterForm(this.controller, this.mediator);
             form.ShowDialog();
         }
 

@@ -7,8 +7,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Modbus.Utility;
-using SolarStationMonitor.Config.Reader;
-using SolarStationMonitor.Config.Reader.Loader;
 using SolarStationMonitor.Controller;
 using SolarStationMonitor.Model.Data;
 using SolarStationMonitor.Model.Data.ModbusDatas;
@@ -24,7 +22,7 @@ namespace SolarStationMonitor.View.Frame {
     /// as an observer of the controller's current model so that read results and operation status
     /// arrive through UpdateView.
     /// </summary>
-    public class LedLoadConfigurationForm : Form, IViewForWrite<ushort>, IView {
+    public class LedLoadConfigurationForm : Form, IViewForWrite<ushort>, View.IView {
         /// <summary>
         /// These are lower bounds for displayControl[4..7]: turn-on voltage, turn-on delay,
         /// turn-off voltage and turn-off delay. All four are zero.

@@ -2399,7 +2399,7 @@ namespace SolarStationMonitor.View.Frame
         private void IrdButton_Click(object sender, EventArgs e)
         {
             // Opens modally and reuses this form's mediator.
-            IrdParameterForm irdParameterForm = new IrdParameterForm(this.manager.ModbusController, this.mediator);
+            IrdParameterForm irdParameterForm = new IrdParameterForm(this.controller, this.mediator);
             irdParameterForm.ShowDialog();
         }
     }

@@ -60,10 +60,10 @@ namespace SolarStationMonitor.View.Frame
                     {
                         // 输入数字
                         int currentAfterDotLength = textLength - (dotIndex + 1) - selectLength;
-                        // Rejects a digit typed at the last allowed place when the fractional part
-                        // is already full. With "3.14", 2 places and the caret at 3, 3 - 1 equals
-                        // 2, so the key is blocked.
-                        bool flag1 = start - dotIndex == expectedLength
+                        // Rejects a digit typed anywhere after the dot when the fractional part
+                        // is already full. With "3.14", 2 places and the caret at 2 or 3, the key
+                        // is blocked.
+                        bool flag1 = start > dotIndex
                             && currentAfterDotLength >= expectedLength && selectLength == 0;
                         // Rejects any digit typed beyond the allowed number of places after the
                         // dot.

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace SolarStationMonitor.View.Frame
 {
-    class RealTimeClockForm : Form, IView
+    class RealTimeClockForm : Form, View.IView
     {
         private System.ComponentModel.IContainer components = null;
         public TextBox controllerTimeTextBox;

@@ -10,7 +10,7 @@ namespace SolarStationMonitor.View.Frame
     /// <summary>
     /// 用于显示串口设置信息的类
     /// </summary>
-    public class SerialPortSettingForm : System.Windows.Forms.Form, IView
+    public class SerialPortSettingForm : System.Windows.Forms.Form, View.IView
     {
         //控件数组
         private System.Windows.Forms.Control[] controls;
@@ -165,7 +165,7 @@ namespace SolarStationMonitor.View.Frame
             //更新不同的控件的值
             serialPortNameComboBox.Text = serialPort.PortName;
             baudRateComboBox.Text = serialPort.BaudRate.ToString();
-            parityComboBox.Text = serialPort.Parity.ToString();
+            parityComboBox.SelectedIndex = (int)serialPort.Parity;
         }
 
         /// <summary>

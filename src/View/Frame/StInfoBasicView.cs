@@ -8,7 +8,7 @@ namespace SolarStationMonitor.View.Frame {
     /// <summary>
     /// Maps the given controls one-to-one to the station record's strings, in array order.
     /// </summary>
-    public class StInfoBasicView : IViewForWrite<string>, IView {
+    public class StInfoBasicView : IViewForWrite<string>, View.IView {
         private Control[] controls;
         
         public bool Enabled {

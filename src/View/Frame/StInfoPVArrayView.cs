@@ -7,7 +7,7 @@ using SolarStationMonitor.Model.Data.SqlDatas;
 
 namespace SolarStationMonitor.View.Frame
 {
-    public class StInfoPVArrayView: IViewForWrite<string>, IView
+    public class StInfoPVArrayView: IViewForWrite<string>, View.IView
     {
         private Control[] controls;
 

@@ -71,9 +71,9 @@ namespace SolarStationMonitor.View.Frame
                 }
                 else
                 {
-                    // An empty path falls back to the image embedded in the StationInformationForm
+                    // An empty path falls back to this box's own image in the StationInformationForm
                     // resources, so a missing photo still shows something.
-                    temp.Image = ((System.Drawing.Image)(resources.GetObject("pvPictureBox.Image")));
+                    temp.Image = ((System.Drawing.Image)(resources.GetObject(temp.Name + ".Image")));
                 }
                 i++;
             }

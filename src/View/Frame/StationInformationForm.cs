@@ -15,7 +15,7 @@ namespace SolarStationMonitor.View.Frame
     using System.Windows.Forms;
     using System.Xml;
 
-    internal class StationInformationForm : Form, IMultiLanguage, IView
+    internal class StationInformationForm : Form, IMultiLanguage, SolarStationMonitor.View.IView
     {
         private StInfoPicturesView pictruesView;
         private bool CheckCom;
@@ -354,14 +354,15 @@ namespace SolarStationMonitor.View.Frame
                     //create a root node.
                     xmldoc.AppendChild(xmlroot);
 
+                    Directory.CreateDirectory("c:/MelraRa");
                     xmldoc.Save(@"c:/MelraRa/Test3.xml");
                 }
             }
             else
             {
-                // File.Delete does not throw when the file is absent, so unchecking with no file
-                // present is harmless.
-                File.Delete("c:/MelraRa/Test3.xml");
+                // File.Delete throws when the folder is absent, so it runs only on an existing file.
+                if (File.Exists("c:/MelraRa/Test3.xml"))
+                    File.Delete("c:/MelraRa/Test3.xml");
             }
             this.Close();
         }
@@ -1793,11 +1794,13 @@ namespace SolarStationMonitor.View.Frame
                         XmlElement xmlroot = xmldoc.CreateElement("Root");
                         //create a root node.
                         xmldoc.AppendChild(xmlroot);
+                        Directory.CreateDirectory("c:/MelraRa");
                         xmldoc.Save(@"c:/MelraRa/Test3.xml");
                     }
                 }
             else{
-                File.Delete("c:/MelraRa/Test3.xml");
+                if (File.Exists("c:/MelraRa/Test3.xml"))
+                    File.Delete("c:/MelraRa/Test3.xml");
             }
             
             // Observers added in the constructors are removed here; without this the controller
@@ -1839,6 +1842,11 @@ namespace SolarStationMonitor.View.Frame
             // because the text boxes may already hold a new name.
             this.controller.SetModel(StationName);
             controller.RequestUpdateStation(this);
+            // A refused rename keeps the old name here; the table step below must not run then.
+            if (StationName != stationNameTextBox.Text)
+            {
+                return;
+            }
             //只需修改原来的站点名后面的设备I D即可，串口为改变
             try
             {
@@ -1936,6 +1944,9 @@ namespace SolarStationMonitor.View.Frame
                 {
                     throw (new Exception());
                 }
+                // "07" becomes "7", so the table name built from this box matches the one the
+                // controller drops (built from the byte ID).
+                controllerIDTextBox.Text = id.ToString();
             }
             catch
             {

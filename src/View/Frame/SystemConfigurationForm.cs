@@ -15,7 +15,7 @@ namespace SolarStationMonitor.View.Frame
     /// <summary>
     /// 系统配置窗口
     /// </summary>
-    public class SystemConfigurationForm : Form, IView
+    public class SystemConfigurationForm : Form, View.IView
     {
         protected Control[] controls;  //窗体内所有控件的数组
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SolarStationMonitor.Model.Information;
 using SolarStationMonitor.Controller;
 
 namespace SolarStationMonitor.View.Mediator

@@ -17,7 +17,7 @@ namespace SolarStationMonitor.View.UserControls
         {
             InitializeComponent();
 
-            chart.Titles.Add("title1");
+            chart.Titles.Add(new Title("title1"));
             Font titlefont = new Font("宋体", 13);
             chart.Titles[0].Font = titlefont;
             chart.Titles[0].Visible = true;
@@ -37,7 +37,7 @@ namespace SolarStationMonitor.View.UserControls
         {
             InitializeComponent();
 
-            chart.Titles.Add("title1");
+            chart.Titles.Add(new Title("title1"));
             Font titlefont = new Font("宋体", 16);
             chart.Titles[0].Font = titlefont;
             chart.Titles[0].Text = title;
@@ -317,7 +317,7 @@ namespace SolarStationMonitor.View.UserControls
         /// </summary>
         public Image GetImage()
         {
-            string curPath = Application.StartupPath + "\\Buffer.bmp";
+            string curPath = System.IO.Path.Combine(Application.StartupPath, "Buffer.bmp");
             SetBackColor(Color.White);
             chart.SaveImage(curPath, ChartImageFormat.Bmp);
             SetBackColor(SystemColors.Control);

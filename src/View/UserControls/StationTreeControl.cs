@@ -423,6 +423,8 @@ namespace SolarStationMonitor.View.UserControls
         private void RemovePortNode(string portNode)
         {
             TreeNode nodeToRemove = this.FindPortNode(portNode);
+            if (nodeToRemove == null)
+                return;
             // A port that still has stations is kept but marked missing, and its stations are
             // greyed with image 4. Only a port with no stations is taken out of the tree.
             if (nodeToRemove.Nodes.Count != 0)

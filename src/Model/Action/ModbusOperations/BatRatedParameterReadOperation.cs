@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO.Ports;
-using Modbus.Device;
 using SolarStationMonitor.Controller;
-using SolarStationMonitor.Controller.ModbusControllers;
 
 
 namespace SolarStationMonitor.Model.Action.ModbusOperations

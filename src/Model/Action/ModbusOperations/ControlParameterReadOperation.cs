@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using Modbus;
-using Modbus.Device;
 using SolarStationMonitor.Model.Data;
 using SolarStationMonitor.Model.Data.ModbusDatas;
 using SolarStationMonitor.MultiLanguage;

@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using Modbus.Device;
 using SolarStationMonitor.Model.Data;
 using SolarStationMonitor.MultiLanguage;
 

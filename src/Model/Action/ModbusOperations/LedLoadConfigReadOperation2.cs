@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO.Ports;
-using SolarStationMonitor.Model.Status;
 using SolarStationMonitor.Model.Data.ModbusDatas;
 using Unme.Common;
 

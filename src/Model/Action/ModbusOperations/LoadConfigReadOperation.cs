@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO.Ports;
-using Modbus.Device;
 using SolarStationMonitor.Controller;
-using SolarStationMonitor.Controller.ModbusControllers;
 using SolarStationMonitor.MultiLanguage;
 
 namespace SolarStationMonitor.Model.Action.ModbusOperations
@@ -40,7 +38,7 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
             readDatas.AddRange(data);
 
             // The second block from 0x9046 is appended after the first;
-            // LEDLoadConfigData4.Initialize depends on this concatenation order.
+            // LoadConfigData.Initialize depends on this concatenation order.
             readData = Master.ForceToReadRegisters(0x9046, 40);
             offsetLength = Monitor.LoadConfigRegOffset2.Length;
             data = new ushort[offsetLength];

@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Linq;
-using Modbus.Device;
 using SolarStationMonitor.Model.Data;
 using SolarStationMonitor.Model.Data.ModbusDatas;
 using Unme.Common;

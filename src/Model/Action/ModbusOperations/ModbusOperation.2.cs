@@ -9,35 +9,22 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
     /// Base for register reads and writes on one slave over a serial port. WriteData is set only by
     /// the constructor that takes it.
     /// </summary>
-    abstract class ModbusOperation<T> : IOperation<T>
+    /// <remarks>
+    /// The other part of this class is in ModbusOperation.cs: it declares Master (ModbusInterface
+    /// here was the earlier name of its type, ModbusMasterOperator), WriteData, Operate and the
+    /// two constructors that also set SerialPort and SlaveID.
+    /// </remarks>
+    abstract partial class ModbusOperation<T> : IOperation<T>
     {
-        protected ModbusInterface Master;
         protected byte SlaveID;
         protected SerialPort SerialPort;
-        protected IWriteData<T> WriteData;
 
         /// <summary>
         /// The command list is not stored.
         /// </summary>
         public ModbusOperation(SerialPort serialPort, byte slaveID, BidirectionalLinkedList<T[]> commandList)
+            : this(serialPort, slaveID)
         {
-            this.SerialPort = serialPort;
-            this.SlaveID = slaveID;
         }
-
-        public ModbusOperation(SerialPort serialPort, byte slaveID)
-        {
-            this.SerialPort = serialPort;
-            this.SlaveID = slaveID;
-        }
-
-        public ModbusOperation(SerialPort serialPort, byte slaveID, IWriteData<T> data)
-        {
-            this.SerialPort = serialPort;
-            this.SlaveID = slaveID;
-            this.WriteData = data;
-        }
-
-        public abstract T[] Operate();
     }
 }

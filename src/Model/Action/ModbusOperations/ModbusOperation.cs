@@ -8,7 +8,7 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
     /// Modbus通信操作的虚基类
     /// </summary>
     /// <typeparam name="T">操作结果的类型</typeparam>
-    internal abstract class ModbusOperation<T> : IOperation<T>
+    internal abstract partial class ModbusOperation<T> : IOperation<T>
     {
         /// <summary>
         /// 数据写入对象
@@ -30,6 +30,8 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
             // Every operation builds its own master on the caller's port. WriteData stays null
             // here, so only read operations should use this constructor.
             Master = new ModbusMasterOperator(port, slaveID);
+            this.SerialPort = port;
+            this.SlaveID = slaveID;
         }
 
         /// <summary>
@@ -41,6 +43,8 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
         public ModbusOperation(SerialPort port, byte slaveID, IWriteData<T> data)
         {
             Master = new ModbusMasterOperator(port, slaveID);
+            this.SerialPort = port;
+            this.SlaveID = slaveID;
             // Only the object is kept; WriteArray is read when Operate runs, not now.
             WriteData = data;
         }

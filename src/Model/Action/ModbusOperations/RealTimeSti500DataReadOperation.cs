@@ -32,7 +32,7 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations {
             // 实时数据地址：
             // 40021 12552
             // 40030 12561
-            var nullable = this.Master.ForceToReadRegisters(12552, 8);
+            var nullable = this.Master.ForceToReadRegisters(12552, 9);
             // 空就抛出异常
             // WORD ⇒ dataTable[20] 40021 UA 教材中有出入
             // WORD ⇒ dataTable[21] 40022 SOC
@@ -40,11 +40,11 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations {
             // WORD ⇒ dataTable[23] 40026 状态
             // WORD ⇒ dataTable[26] 40029 V48
             int len = Monitor.RealTimeSti500DataRegOffset.Length;
-            // The output length follows the offset table, not the eight registers read.
+            // The output length follows the offset table, not the nine registers read.
             ushort[] data = new ushort[len];
             for (int i = 0; i < len; i++) {
-                // Each offset must lie between 0 and 7, inside the eight registers read from
-                // 12552.
+                // Each offset must lie between 0 and 8, inside the nine registers read from
+                // 12552 (40021-40029).
                 int offset = Monitor.RealTimeSti500DataRegOffset[i];
                 // An empty register aborts the whole read with RegisterNotFoundException, so no
                 // partial result is returned.

@@ -55,7 +55,7 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations {
         /// <param name="slaveID">从机ID.</param>
         /// <param name="data">写入数据,0-3为电压时间参数,4-6数据写入线圈</param>
         public Sti500ControlModeOperation(SerialPort serialPort, byte slaveID, ushort[] data)
-            : base(serialPort, slaveID, data) {
+            : base(serialPort, slaveID) {
             // data must hold at least seven values, or a shorter array throws here.
             this.lowVoltage5s = data[0];
             this.lowVoltageResume = data[1];

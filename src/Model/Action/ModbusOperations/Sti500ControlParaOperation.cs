@@ -39,11 +39,11 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations {
         /// <param name="slaveID">从机ID.</param>
         /// <param name="data">写入数据.</param>
         public Sti500ControlParaOperation(SerialPort serialPort, Byte slaveID, ushort[] data)
-            : base(serialPort, slaveID, data) {
+            : base(serialPort, slaveID) {
             for (int i = 0; i < 4; i++) {
-                // The four input values go to slots 1 to 4, so WriteData11 needs at least four
+                // The four input values go to slots 1 to 4, so data needs at least four
                 // entries. Slots 0 and 5 to 7 are set in Operate.
-                this.stidata[i + 1] = this.WriteData11[i];
+                this.stidata[i + 1] = data[i];
             }                 
         }
 

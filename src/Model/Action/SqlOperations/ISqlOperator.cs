@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Unme.Common;
 using SolarStationMonitor.Model.Data.SqlDatas;
 
 namespace SolarStationMonitor.Model.Action.SqlOperations

@@ -2,7 +2,6 @@ using System;
 using System.Data.Sql; 
 using System.Data.SqlClient;
 using SolarStationMonitor.Model.Data.SqlDatas;
-using SolarStationMonitor.Controller.SqlControllers;
 namespace SolarStationMonitor.Model.Action.SqlOperations
 {
     class SqlAddDataOperation : SqlOperation<string>

@@ -1,4 +1,3 @@
-using SolarStationMonitor.Controller.ModbusControllers;
 using System;
 using System.Net;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using SolarStationMonitor.Controller.ModbusControllers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using SolarStationMonitor.Controller.SqlControllers;
 
 namespace SolarStationMonitor.Model.Data.SqlDatas
 {
