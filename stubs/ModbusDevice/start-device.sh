@@ -34,13 +34,12 @@ if [ ! -f "$exe" ] || [ -n "$(find "$here" -maxdepth 1 -newer "$exe" \( -name '*
     dotnet build "$here/ModbusDevice.csproj" -nologo -v q >&2
 fi
 
-# /etc/mono/config with MonoPosixHelper mapped function by function, set_signal (RTS/DTR, which a
-# pty refuses) going to libc's abs, which just succeeds.
+# /etc/mono/config with MonoPosixHelper mapped function by function (every function the library
+# exports), set_signal (RTS/DTR, which a pty refuses) going to libc's abs, which just succeeds.
 config="$run/mono-config"
 {
     echo '<dllmap dll="MonoPosixHelper">'
-    for f in breakprop close_serial discard_buffer get_bytes_in_buffer get_signals is_baud_rate_legal \
-             list_serial_devices open_serial poll_serial read_serial set_attributes setup_baud_rate write_serial; do
+    for f in $(nm -D --defined-only /usr/lib/libMonoPosixHelper.so | awk '$2=="T" && $3!="set_signal" {print $3}'); do
         echo "    <dllentry dll=\"libMonoPosixHelper.so\" name=\"$f\" target=\"$f\"/>"
     done
     echo '    <dllentry dll="libc.so.6" name="set_signal" target="abs"/>'

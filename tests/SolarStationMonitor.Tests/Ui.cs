@@ -14,6 +14,9 @@ namespace SolarStationMonitor.Tests
     /// </summary>
     static class Ui
     {
+        /// <summary>The serial port the controller stand-in answers on (see tests/run-tests.sh).</summary>
+        public static readonly string Port = Environment.GetEnvironmentVariable("PROGRAM_PORT") ?? "/dev/ttyS90";
+
         /// <summary>
         /// Runs the action; every modal window that opens meanwhile is handed once to handle,
         /// which fills it in and closes it. Returns the titles of those windows.
