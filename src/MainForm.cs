@@ -7,6 +7,7 @@ using SolarStationMonitor.Model.Data.SettingsDatas;
 using SolarStationMonitor.Model.GlobalManager;
 using SolarStationMonitor.MultiLanguage;
 using SolarStationMonitor.View;
+using SolarStationMonitor.View.Frame.Print;
 using SolarStationMonitor.View.Mediator;
 using SolarStationMonitor.View.UserControls;
 
@@ -93,6 +94,7 @@ namespace SolarStationMonitor
             globalMonitoring.Visible = false;
             monitoringPanel.Controls.Add(realTimeMonitoring);
             monitoringPanel.Controls.Add(globalMonitoring);
+            formCallMediator.PrintMaster = new PrintMaster(realTimeMonitoring.Chart, globalMonitoring.StationListView);
 
             // Docking is laid out from the last control added to the first: the fill area first.
             Controls.Add(monitoringPanel);

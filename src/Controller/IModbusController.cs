@@ -9,7 +9,7 @@ namespace SolarStationMonitor.Controller
     /// Requests return at once; results reach the views registered through RequestAddObserver, and
     /// each read or write ends with an OperationStatusData that is not real-time.
     /// </summary>
-    public interface IModbusController
+    public partial interface IModbusController
     {
         /// <summary>
         /// Picks the station whose data RequestAddObserver attaches views to.

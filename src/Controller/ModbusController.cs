@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Threading;
 using System.Windows.Forms;
 using SolarStationMonitor.Model;
 using SolarStationMonitor.Model.Data;
@@ -19,7 +20,7 @@ namespace SolarStationMonitor.Controller
     /// device; the model's data then notifies the registered views, followed by a status that is
     /// not real-time.
     /// </summary>
-    class ModbusController : IModbusController
+    partial class ModbusController : IModbusController
     {
         /// <summary>
         /// The station chosen by SetModel; views are attached to its data.
@@ -90,6 +91,8 @@ namespace SolarStationMonitor.Controller
                 data = station.LedLoadConfig4;
             else if (view is ElogParameterSettingForm)
                 data = station.DeviceInfo;
+            else if (view is ControlParameterForm || view is DeviceInformationForm)
+                data = FactoryViewData(station, view);
             return data == null ? new IData[] { station.OperationStatus } : new IData[] { data, station.OperationStatus };
         }
 
@@ -223,28 +226,33 @@ namespace SolarStationMonitor.Controller
         }
 
         /// <summary>
-        /// The ID screen observes no data, so the result is shown here.
+        /// The ID screen observes no data, so the result is shown here, on the UI thread that
+        /// made the request: the port's worker must not wait for the user.
         /// </summary>
         public void RequestSetDeviceID(string portName, byte newID)
         {
             IStationDataModel portModel = CreatePortModel(portName);
+            SynchronizationContext ui = SynchronizationContext.Current;
             portModel.Processor.Add(() =>
             {
+                string text;
                 try
                 {
                     portModel.SetDeviceID(newID);
-                    MessageBox.Show(MultiLanguageBunble.GetString("OperationSucceeded"));
+                    text = MultiLanguageBunble.GetString("OperationSucceeded");
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(MultiLanguageBunble.GetString("OperationFailed") + "\n" + ex.Message);
+                    text = MultiLanguageBunble.GetString("OperationFailed") + "\n" + ex.Message;
                 }
+                ui.Post(state => MessageBox.Show(text), null);
             });
         }
 
         public void RequestReadDeviceID(string portName, DeviceIDSettingForm form)
         {
             IStationDataModel portModel = CreatePortModel(portName);
+            SynchronizationContext ui = SynchronizationContext.Current;
             portModel.Processor.Add(() =>
             {
                 byte id;
@@ -254,7 +262,7 @@ namespace SolarStationMonitor.Controller
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(MultiLanguageBunble.GetString("OperationFailed") + "\n" + ex.Message);
+                    ui.Post(state => MessageBox.Show(MultiLanguageBunble.GetString("OperationFailed") + "\n" + ex.Message), null);
                     return;
                 }
                 form.SetIDDisplay(id);

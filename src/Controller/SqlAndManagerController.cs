@@ -153,12 +153,14 @@ namespace SolarStationMonitor.Controller
             try
             {
                 // The name is unchanged. Element 6 of the controller view's values is compared
-                // with the current port. On the same port the models are updated in place. On a
-                // new port the station is removed and added again, because its tree node and table
-                // name both depend on the port.
+                // with the current port, element 1 of the basic values with the ID. On the same
+                // port and ID the models are updated in place. Otherwise the station is removed and
+                // added again, because its tree node and table name depend on the port, and its
+                // table name on the ID (the removal drops the old table).
                 if (stationView.StationName == stationView.BasicInfoView.WriteOperationArray[0])
                 {
-                    if (stationModel.PortName == stationView.ControllerInfoView.WriteOperationArray[6])
+                    if (stationModel.PortName == stationView.ControllerInfoView.WriteOperationArray[6]
+                        && stationModel.ControllerID.ToString() == stationView.BasicInfoView.WriteOperationArray[1])
                     {
                         UpdateStationModel(view);
                         GlobalManager.StationDataManager.Default.Update(ModelFactory.CreateStationDataModel(stationModel));

@@ -97,7 +97,7 @@ namespace SolarStationMonitor.Controller
                 softwareSettings.Data.RemoveObserver(view);
                 return;
             }
-            if (view is SystemConfigurationForm || view is RealTimeMonitoringControl)
+            if (view is SystemConfigurationForm || view is RealTimeMonitoringControl || view is GlobalMonitoringControl)
             {
                 softwareSettings.Data.RemoveObserver(view);
             }
@@ -116,7 +116,7 @@ namespace SolarStationMonitor.Controller
                 softwareSettings.Data.AddObserver(view);
                 return;
             }
-            if (view is SystemConfigurationForm || view is RealTimeMonitoringControl)
+            if (view is SystemConfigurationForm || view is RealTimeMonitoringControl || view is GlobalMonitoringControl)
             {
                 softwareSettings.Data.AddObserver(view);
             }

@@ -78,6 +78,11 @@ namespace System.Data.OleDb
             return Command.ExecuteNonQuery();
         }
 
+        public object ExecuteScalar()
+        {
+            return Command.ExecuteScalar();
+        }
+
         public void Dispose()
         {
             Command.Dispose();

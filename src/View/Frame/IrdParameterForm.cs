@@ -20,8 +20,9 @@ namespace SolarStationMonitor.View.Frame
         private bool pauseMonitor;
 
         /// <summary>
-        /// This is 0 or 1 and selects which slice of the settings a request and the later
-        /// UpdateView use. Each button handler sets it before anything else.
+        /// This selects which slice of the device parameters a request and the later UpdateView
+        /// use: 3 is the induction (IRD) block that this form's Read and Write handle. Each button
+        /// handler sets it before anything else.
         /// </summary>
         private int liBattery = 0;
 
@@ -567,14 +568,23 @@ namespace SolarStationMonitor.View.Frame
         }
 
         /// <summary>
-        /// When liBattery is 1, only entries from index 5 on are sent. Otherwise every entry is
-        /// sent, with index 4 as a plain integer and the rest through FloatToUshort. Empty text is
-        /// sent as 0 rather than rejected.
+        /// When liBattery is 3, the IRD block is sent. When it is 1, only entries from index 5 on
+        /// are sent. Otherwise every entry is sent, with index 4 as a plain integer and the rest
+        /// through FloatToUshort. Empty text is sent as 0 rather than rejected.
         /// </summary>
         public ushort[] WriteOperationArray
         {
             get
             {
+                if (liBattery == 3)
+                {
+                    // The six percentages go out x100 (50 % is 5000), then the delay.
+                    List<ushort> ird = new List<ushort>();
+                    foreach (NumericUpDown period in IrdPeriods)
+                        ird.Add((ushort)(Convert.ToUInt16(period.Value) * 100));
+                    ird.Add(Convert.ToUInt16(IrdDelayTextBox.Text));
+                    return ird.ToArray();
+                }
                 if (liBattery == 1)
                 {
                     List<ushort> list = new List<ushort>();
@@ -615,6 +625,15 @@ namespace SolarStationMonitor.View.Frame
             }
         }
 
+        private NumericUpDown[] IrdPeriods
+        {
+            get
+            {
+                return new NumericUpDown[] { IrdPeriod1NumericUpDown, IrdPeriod2NumericUpDown, IrdPeriod3NumericUpDown,
+                    IrdPeriod4NumericUpDown, IrdPeriod5NumericUpDown, IrdPeriod6NumericUpDown };
+            }
+        }
+
         private TextBox[] CurrentTextBoxes
         {
             get
@@ -645,9 +664,16 @@ namespace SolarStationMonitor.View.Frame
                 {
                     DeviceParameterData tempData = data as DeviceParameterData;
                     string[] displayStrings = tempData.GetDisplayArray();
-                    // This fills only the last two boxes for mode 1 and all boxes but the last two
-                    // otherwise. displayStrings must be at least as long as the boxes filled.
-                    if (liBattery == 1)
+                    // The IRD block is entries 9 to 15: six percentages as stored (x100), then the
+                    // delay. Otherwise this fills only the last two boxes for mode 1 and all boxes
+                    // but the last two for mode 0.
+                    if (liBattery == 3)
+                    {
+                        for (int i = 0; i < 6; i++)
+                            IrdPeriods[i].Value = Convert.ToUInt16(displayStrings[9 + i]) / 100;
+                        IrdDelayTextBox.Text = displayStrings[15];
+                    }
+                    else if (liBattery == 1)
                     {
                         for (int i =CurrentTextBoxes.Length-2; i < CurrentTextBoxes.Length; i++)
                         {
@@ -724,7 +750,7 @@ namespace SolarStationMonitor.View.Frame
 
         private void readDeviceButton_Click(object sender, EventArgs e)
         {
-            liBattery = 0;
+            liBattery = 3;
             if (!PortAvailable)
             {
                 return;
@@ -737,7 +763,7 @@ namespace SolarStationMonitor.View.Frame
 
         private void updateDeviceButton_Click(object sender, EventArgs e)
         {
-            liBattery = 0;
+            liBattery = 3;
             if (!PortAvailable)
             {
                 return;
@@ -761,7 +787,11 @@ namespace SolarStationMonitor.View.Frame
         private bool InputNull()
         {
             bool flag = false;
-            if (liBattery == 1)
+            if (liBattery == 3)
+            {
+                flag = IrdDelayTextBox.Text == "";
+            }
+            else if (liBattery == 1)
             {
                 for (int i = CurrentTextBoxes.Length - 2; i < CurrentTextBoxes.Length; i++)
                 {
@@ -841,6 +871,17 @@ namespace SolarStationMonitor.View.Frame
         {
             try
             {
+                if (liBattery == 3)
+                {
+                    // The delay is a whole number, 0 to 999 (the bounds at index 4).
+                    ushort delay = Convert.ToUInt16(IrdDelayTextBox.Text);
+                    if (delay < MinValues[4] || delay > MaxValues[4])
+                    {
+                        MessageBox.Show(MultiLanguageBunble.GetString(IrdDelayTextBox.Tag.ToString()) + MultiLanguageBunble.GetString("NotInRange"));
+                        return false;
+                    }
+                    return true;
+                }
                 for (int i = 0; i <5 ; i++)
                 {
                     double value = Convert.ToDouble(CurrentTextBoxes[i].Text);

@@ -101,10 +101,11 @@ namespace SolarStationMonitor.View.Frame
 
                 // The saved number is the radio button's index in controls, and import checks
                 // controls[n] with it. Reordering the first six entries of RegisterControls
-                // changes what old files select.
-                for (int i = 0; i < 6; i++) 
+                // changes what old files select. The MidNight button comes later in the list, so
+                // the whole list is scanned.
+                for (int i = 0; i < controls.Length; i++) 
                 {
-                    if (((RadioButton)controls[i]).Checked)
+                    if (controls[i] is RadioButton && ((RadioButton)controls[i]).Checked)
                     {
                         resArray[0] = "CtrlMode: " + i.ToString();
                         break;
@@ -556,7 +557,7 @@ namespace SolarStationMonitor.View.Frame
                     // Display array entry i + 1 belongs to displayControl[i].
                     for (int i = 0; i < 16; i++)
                     {
-                        displayControl[i].Text = tmpData[i + 1];
+                        DisplayText.Set(displayControl[i], tmpData[i + 1]);
                     }
                     for (int i = 16; i < 25; i++)
                     {
@@ -574,32 +575,32 @@ namespace SolarStationMonitor.View.Frame
                     }
                     for (int i = 26; i < 30; i++)
                     {
-                        displayControl[i].Text = tmpData[i + 1];
+                        DisplayText.Set(displayControl[i], tmpData[i + 1]);
                     }
                     batUnderVolCtrlCheckBox.Checked = Convert.ToUInt16(tmpData[31]) == 0 ? false : true;
-                    mode2Period4DateTimePicker.Text = tmpData[32];
-                    turnOnTime3DateTimePicker.Text = tmpData[33];
-                    turnOffTime3DateTimePicker.Text = tmpData[34];
-                    turnOnTime4DateTimePicker.Text = tmpData[35];
-                    turnOffTime4DateTimePicker.Text = tmpData[36];
+                    DisplayText.Set(mode2Period4DateTimePicker, tmpData[32]);
+                    DisplayText.Set(turnOnTime3DateTimePicker, tmpData[33]);
+                    DisplayText.Set(turnOffTime3DateTimePicker, tmpData[34]);
+                    DisplayText.Set(turnOnTime4DateTimePicker, tmpData[35]);
+                    DisplayText.Set(turnOffTime4DateTimePicker, tmpData[36]);
                     mode2Period4NumericUpDown.Value = Convert.ToDecimal(tmpData[37]);
-                    mode2Period5DateTimePicker.Text = tmpData[38];
-                    mode2Period6DateTimePicker.Text = tmpData[39];
+                    DisplayText.Set(mode2Period5DateTimePicker, tmpData[38]);
+                    DisplayText.Set(mode2Period6DateTimePicker, tmpData[39]);
                     mode2Period5NumericUpDown.Value = Convert.ToDecimal(tmpData[40]);
                     mode2Period6NumericUpDown.Value = Convert.ToDecimal(tmpData[41]);
 
-                    mode1Period4DateTimePicker.Text = tmpData[42];
-                    mode1Period5DateTimePicker.Text = tmpData[43];
-                    mode1Period6DateTimePicker.Text = tmpData[44];
+                    DisplayText.Set(mode1Period4DateTimePicker, tmpData[42]);
+                    DisplayText.Set(mode1Period5DateTimePicker, tmpData[43]);
+                    DisplayText.Set(mode1Period6DateTimePicker, tmpData[44]);
                     mode1Period4NumericUpDown.Value = Convert.ToDecimal(tmpData[45]);
                     mode1Period5NumericUpDown.Value = Convert.ToDecimal(tmpData[46]);
                     mode1Period6NumericUpDown.Value = Convert.ToDecimal(tmpData[47]);
 
 
-                    turnOnTime5DateTimePicker.Text = tmpData[48];
-                    turnOffTime5DateTimePicker.Text = tmpData[49];
-                    turnOnTime6DateTimePicker.Text = tmpData[50];
-                    turnOffTime6DateTimePicker.Text = tmpData[51];
+                    DisplayText.Set(turnOnTime5DateTimePicker, tmpData[48]);
+                    DisplayText.Set(turnOffTime5DateTimePicker, tmpData[49]);
+                    DisplayText.Set(turnOnTime6DateTimePicker, tmpData[50]);
+                    DisplayText.Set(turnOffTime6DateTimePicker, tmpData[51]);
                     doubleTimingNumericUpDown3.Value = Convert.ToDecimal(tmpData[52]);
                     doubleTimingNumericUpDown4.Value = Convert.ToDecimal(tmpData[53]);
                     doubleTimingNumericUpDown5.Value = Convert.ToDecimal(tmpData[54]);
@@ -866,7 +867,7 @@ namespace SolarStationMonitor.View.Frame
                     // Indices here follow the same layout as SaveArray.
                     for (int i = 0; i < 16; i++)
                     {
-                        displayControl[i].Text = arrayToImport[i + 3];
+                        DisplayText.Set(displayControl[i], arrayToImport[i + 3]);
                     }
                     for (int i = 16; i < 26; i++)
                     {
@@ -874,11 +875,11 @@ namespace SolarStationMonitor.View.Frame
                     }
                     for (int i = 26; i < 30; i++)
                     {
-                        displayControl[i].Text = arrayToImport[i + 3];
+                        DisplayText.Set(displayControl[i], arrayToImport[i + 3]);
                     }
                     for (int i = 30; i < 38; i++)
                     {
-                        displayControl[i].Text = arrayToImport[i + 3];
+                        DisplayText.Set(displayControl[i], arrayToImport[i + 3]);
                     }
                     for (int i = 38; i < 42; i++)
                     {
@@ -886,7 +887,7 @@ namespace SolarStationMonitor.View.Frame
                     }
                     for (int i = 42; i < 45; i++)
                     {
-                        displayControl[i].Text = arrayToImport[i + 3];
+                        DisplayText.Set(displayControl[i], arrayToImport[i + 3]);
                     }
                     for (int i = 45; i < 48; i++)
                     {
@@ -894,13 +895,22 @@ namespace SolarStationMonitor.View.Frame
                     }
                     for (int i = 48; i < 51; i++)
                     {
-                        displayControl[i].Text = arrayToImport[i + 3];
+                        DisplayText.Set(displayControl[i], arrayToImport[i + 3]);
                     }
                     for (int i = 51; i < 54; i++)
                     {
                         ((NumericUpDown)displayControl[i]).Value = Convert.ToDecimal(arrayToImport[i + 3]);
                     }
-                    displayControl[54].Text = arrayToImport[57];
+                    DisplayText.Set(displayControl[54], arrayToImport[57]);
+                    // The induction settings, lines 58..64, are absent from form 2 and 4 files.
+                    if (arrayToImport.Count > 58)
+                    {
+                        for (int i = 55; i < 61; i++)
+                        {
+                            ((NumericUpDown)displayControl[i]).Value = Convert.ToDecimal(arrayToImport[i + 3]);
+                        }
+                        DisplayText.Set(displayControl[61], arrayToImport[64]);
+                    }
                     MessageBox.Show(MultiLanguageBunble.GetString("ImportSettingSuccessfully"));
                 }
             }

@@ -71,13 +71,13 @@ namespace SolarStationMonitor.View.Frame
                 var array = new string[displayControl.Length + 3];
 
                 //ctrl模式
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < controls.Length; i++)
                 {
-                    // Only the first six entries of controls are scanned, and the saved number is
-                    // the position among them. Import feeds that number straight back into
-                    // controls, so RegisterControls must keep these six radio buttons first and in
-                    // this order.
-                    if (((RadioButton)controls[i]).Checked)
+                    // The saved number is the radio button's position in controls; the MidNight
+                    // button comes after the first six. Import feeds that number straight back
+                    // into controls, so RegisterControls must keep these radio buttons in this
+                    // order.
+                    if (controls[i] is RadioButton && ((RadioButton)controls[i]).Checked)
                     {
                         array[0] = "CtrlMode: " + i;
                         break;
@@ -585,7 +585,7 @@ namespace SolarStationMonitor.View.Frame
                                     // the export file: 31 is the under-voltage flag, and the named
                                     // controls below follow the read order, not displayControl
                                     // order.
-                                    displayControl[i].Text = dataString[i + 1];
+                                    DisplayText.Set(displayControl[i], dataString[i + 1]);
                                 }
 
                                 for (int i = 16; i < 25; i++)
@@ -609,34 +609,34 @@ namespace SolarStationMonitor.View.Frame
 
                                 for (int i = 26; i < 30; i++)
                                 {
-                                    displayControl[i].Text = dataString[i + 1];
+                                    DisplayText.Set(displayControl[i], dataString[i + 1]);
                                 }
                                 
                                 batUnderVolCtrlCheckBox.Checked = Convert.ToUInt16(dataString[31])!=0;
 
-                                mode2Period4DateTimePicker.Text = dataString[32];
-                                turnOnTime3DateTimePicker.Text = dataString[33];
-                                turnOffTime3DateTimePicker.Text = dataString[34];
-                                turnOnTime4DateTimePicker.Text = dataString[35];
-                                turnOffTime4DateTimePicker.Text = dataString[36];
+                                DisplayText.Set(mode2Period4DateTimePicker, dataString[32]);
+                                DisplayText.Set(turnOnTime3DateTimePicker, dataString[33]);
+                                DisplayText.Set(turnOffTime3DateTimePicker, dataString[34]);
+                                DisplayText.Set(turnOnTime4DateTimePicker, dataString[35]);
+                                DisplayText.Set(turnOffTime4DateTimePicker, dataString[36]);
                                 mode2Period4NumericUpDown.Value = Convert.ToDecimal(dataString[37]);
 
-                                mode2Period5DateTimePicker.Text = dataString[38];
-                                mode2Period6DateTimePicker.Text = dataString[39];
+                                DisplayText.Set(mode2Period5DateTimePicker, dataString[38]);
+                                DisplayText.Set(mode2Period6DateTimePicker, dataString[39]);
                                 mode2Period5NumericUpDown.Value = Convert.ToDecimal(dataString[40]);
                                 mode2Period6NumericUpDown.Value = Convert.ToDecimal(dataString[41]);
 
-                                mode1Period4DateTimePicker.Text = dataString[42];
-                                mode1Period5DateTimePicker.Text = dataString[43];
-                                mode1Period6DateTimePicker.Text = dataString[44];
+                                DisplayText.Set(mode1Period4DateTimePicker, dataString[42]);
+                                DisplayText.Set(mode1Period5DateTimePicker, dataString[43]);
+                                DisplayText.Set(mode1Period6DateTimePicker, dataString[44]);
                                 mode1Period4NumericUpDown.Value = Convert.ToDecimal(dataString[45]);
                                 mode1Period5NumericUpDown.Value = Convert.ToDecimal(dataString[46]);
                                 mode1Period6NumericUpDown.Value = Convert.ToDecimal(dataString[47]);
 
-                                turnOnTime5DateTimePicker.Text = dataString[48];
-                                turnOffTime5DateTimePicker.Text = dataString[49];
-                                turnOnTime6DateTimePicker.Text = dataString[50];
-                                turnOffTime6DateTimePicker.Text = dataString[51];
+                                DisplayText.Set(turnOnTime5DateTimePicker, dataString[48]);
+                                DisplayText.Set(turnOffTime5DateTimePicker, dataString[49]);
+                                DisplayText.Set(turnOnTime6DateTimePicker, dataString[50]);
+                                DisplayText.Set(turnOffTime6DateTimePicker, dataString[51]);
                                 
                                 doubleTimingNumericUpDown3.Value = Convert.ToDecimal(dataString[52]);
                                 doubleTimingNumericUpDown4.Value = Convert.ToDecimal(dataString[53]);
@@ -879,7 +879,7 @@ namespace SolarStationMonitor.View.Frame
                     // parsing fails partway, the controls already set keep their imported values.
                     for (int i = 0; i < 16; i++)
                     {
-                        displayControl[i].Text = strArray[i + 3];
+                        DisplayText.Set(displayControl[i], strArray[i + 3]);
                     }
 
                     for (int i = 16; i < 26; i++)
@@ -889,12 +889,12 @@ namespace SolarStationMonitor.View.Frame
 
                     for (int i = 26; i < 30; i++)
                     {
-                        displayControl[i].Text = strArray[i + 3];
+                        DisplayText.Set(displayControl[i], strArray[i + 3]);
                     }
 
                     for (int i = 30; i < 38; i++)
                     {
-                        displayControl[i].Text = strArray[i + 3];
+                        DisplayText.Set(displayControl[i], strArray[i + 3]);
                     }
 
                     for (int i = 38; i < 42; i++)
@@ -904,7 +904,7 @@ namespace SolarStationMonitor.View.Frame
 
                     for (int i = 42; i < 45; i++)
                     {
-                        displayControl[i].Text = strArray[i + 3];
+                        DisplayText.Set(displayControl[i], strArray[i + 3]);
                     }
 
                     for (int i = 45; i < 48; i++)
@@ -914,7 +914,7 @@ namespace SolarStationMonitor.View.Frame
 
                     for (int i = 48; i < 51; i++)
                     {
-                        displayControl[i].Text = strArray[i + 3];
+                        DisplayText.Set(displayControl[i], strArray[i + 3]);
                     }
 
                     for (int i = 51; i < 54; i++)
@@ -923,7 +923,7 @@ namespace SolarStationMonitor.View.Frame
                     }
 
                     // The last line, index 57, restores ledRatedCurTextBox2.
-                    displayControl[54].Text = strArray[57];
+                    DisplayText.Set(displayControl[54], strArray[57]);
 
                     MessageBox.Show(MultiLanguageBunble.GetString("ImportSettingSuccessfully"));
                 }

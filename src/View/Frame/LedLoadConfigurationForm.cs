@@ -244,8 +244,7 @@ namespace SolarStationMonitor.View.Frame {
                     string[] dataArray = controllerData.GetDisplayArray();
                     // The read codes for the radio buttons are 0 off, 1 on, 2 light, 3 mode2, 4
                     // single timing, 5 double timing and 6 mode1. An unknown code leaves the
-                    // selection as it is. The double timing checkbox is only ever set here, never
-                    // cleared.
+                    // selection as it is. Single timing clears the double timing checkbox.
                     switch (controllerData.ControlMode) {
                         case 1:
                             manuallyDefaultOnRadioButton.Checked = true;
@@ -255,6 +254,7 @@ namespace SolarStationMonitor.View.Frame {
                             break;
                         case 4:
                             timingRadioButton.Checked = true;
+                            doubleTimingCheckBox.Checked = false;
                             break;
                         case 5:
                             timingRadioButton.Checked = true;
@@ -273,13 +273,13 @@ namespace SolarStationMonitor.View.Frame {
                     // dataArray[0] is not used for a control, so every control index is shifted by
                     // one. dataArray[31] carries the under-voltage flag.
                     for (int i = 0; i < 16; ++i) {
-                        displayControl[i].Text = dataArray[i + 1];
+                        DisplayText.Set(displayControl[i], dataArray[i + 1]);
                     }
                     for (int i = 16; i < 26; ++i) {
                         ((NumericUpDown) displayControl[i]).Value = Convert.ToDecimal(dataArray[i + 1]);
                     }
                     for (int i = 26; i < 30; ++i) {
-                        displayControl[i].Text = dataArray[i + 1];
+                        DisplayText.Set(displayControl[i], dataArray[i + 1]);
                     }
                     batUnderVolCtrlCheckBox.Checked = (Convert.ToUInt16(dataArray[31]) == 0 ? false : true);
                 } else if (data is OperationStatusData) {
@@ -369,13 +369,13 @@ namespace SolarStationMonitor.View.Frame {
                 doubleTimingCheckBox.Checked = (Convert.ToInt32(settingsList[1]) == 0 ? false : true);
                 batUnderVolCtrlCheckBox.Checked = (Convert.ToInt32(settingsList[2]) == 0 ? false : true);
                 for (int i = 0; i < 16; ++i) {
-                    displayControl[i].Text = settingsList[i + 3];
+                    DisplayText.Set(displayControl[i], settingsList[i + 3]);
                 }
                 for (int i = 16; i < 26; ++i) {
                     ((NumericUpDown)displayControl[i]).Value = Convert.ToDecimal(settingsList[i + 3]);
                 }
                 for (int i = 26; i < 30; ++i) {
-                    displayControl[i].Text = settingsList[i + 3];
+                    DisplayText.Set(displayControl[i], settingsList[i + 3]);
                 }
                 MessageBox.Show(MultiLanguageBunble.GetString("ImportSettingSuccessfully"));
                 }catch { 

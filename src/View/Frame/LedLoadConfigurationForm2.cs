@@ -432,10 +432,11 @@ namespace SolarStationMonitor.View.Frame
             {
                 string[] array = new string[this.displayControl.Length + 3];
                 // The saved number is the button's position in controls, not a device mode code.
-                // Import uses it to check the same button again.
-                for (int i = 0; i < 6; i++)
+                // Import uses it to check the same button again. The MidNight button comes after
+                // the first six, so the whole list is scanned.
+                for (int i = 0; i < this.controls.Length; i++)
                 {
-                    if (((RadioButton)this.controls[i]).Checked)
+                    if (this.controls[i] is RadioButton && ((RadioButton)this.controls[i]).Checked)
                     {
                         array[0] = "CtrlMode: " + i;
                         break;
@@ -2027,7 +2028,7 @@ namespace SolarStationMonitor.View.Frame
                     // Maximum throws.
                     for (int i = 0; i < 16; i++)
                     {
-                        this.displayControl[i].Text = displayArray[i + 1];
+                        DisplayText.Set(this.displayControl[i], displayArray[i + 1]);
                     }
                     for (int j = 16; j < 25; j++)
                     {
@@ -2045,31 +2046,31 @@ namespace SolarStationMonitor.View.Frame
                     }
                     for (int k = 26; k < 30; k++)
                     {
-                        this.displayControl[k].Text = displayArray[k + 1];
+                        DisplayText.Set(this.displayControl[k], displayArray[k + 1]);
                     }
                     // From index 31 on, displayArray no longer follows displayControl order, so
                     // each field is assigned by its own index.
                     this.batUnderVolCtrlCheckBox.Checked = (Convert.ToUInt16(displayArray[31]) != 0);
-                    this.mode2Period4DateTimePicker.Text = displayArray[32];
-                    this.turnOnTime3DateTimePicker.Text = displayArray[33];
-                    this.turnOffTime3DateTimePicker.Text = displayArray[34];
-                    this.turnOnTime4DateTimePicker.Text = displayArray[35];
-                    this.turnOffTime4DateTimePicker.Text = displayArray[36];
+                    DisplayText.Set(this.mode2Period4DateTimePicker, displayArray[32]);
+                    DisplayText.Set(this.turnOnTime3DateTimePicker, displayArray[33]);
+                    DisplayText.Set(this.turnOffTime3DateTimePicker, displayArray[34]);
+                    DisplayText.Set(this.turnOnTime4DateTimePicker, displayArray[35]);
+                    DisplayText.Set(this.turnOffTime4DateTimePicker, displayArray[36]);
                     this.mode2Period4NumericUpDown.Value = Convert.ToDecimal(displayArray[37]);
-                    this.mode2Period5DateTimePicker.Text = displayArray[38];
-                    this.mode2Period6DateTimePicker.Text = displayArray[39];
+                    DisplayText.Set(this.mode2Period5DateTimePicker, displayArray[38]);
+                    DisplayText.Set(this.mode2Period6DateTimePicker, displayArray[39]);
                     this.mode2Period5NumericUpDown.Value = Convert.ToDecimal(displayArray[40]);
                     this.mode2Period6NumericUpDown.Value = Convert.ToDecimal(displayArray[41]);
-                    this.mode1Period4DateTimePicker.Text = displayArray[42];
-                    this.mode1Period5DateTimePicker.Text = displayArray[43];
-                    this.mode1Period6DateTimePicker.Text = displayArray[44];
+                    DisplayText.Set(this.mode1Period4DateTimePicker, displayArray[42]);
+                    DisplayText.Set(this.mode1Period5DateTimePicker, displayArray[43]);
+                    DisplayText.Set(this.mode1Period6DateTimePicker, displayArray[44]);
                     this.mode1Period4NumericUpDown.Value = Convert.ToDecimal(displayArray[45]);
                     this.mode1Period5NumericUpDown.Value = Convert.ToDecimal(displayArray[46]);
                     this.mode1Period6NumericUpDown.Value = Convert.ToDecimal(displayArray[47]);
-                    this.turnOnTime5DateTimePicker.Text = displayArray[48];
-                    this.turnOffTime5DateTimePicker.Text = displayArray[49];
-                    this.turnOnTime6DateTimePicker.Text = displayArray[50];
-                    this.turnOffTime6DateTimePicker.Text = displayArray[51];
+                    DisplayText.Set(this.turnOnTime5DateTimePicker, displayArray[48]);
+                    DisplayText.Set(this.turnOffTime5DateTimePicker, displayArray[49]);
+                    DisplayText.Set(this.turnOnTime6DateTimePicker, displayArray[50]);
+                    DisplayText.Set(this.turnOffTime6DateTimePicker, displayArray[51]);
                     this.doubleTimingNumericUpDown3.Value = Convert.ToDecimal(displayArray[52]);
                     this.doubleTimingNumericUpDown4.Value = Convert.ToDecimal(displayArray[53]);
                     this.doubleTimingNumericUpDown5.Value = Convert.ToDecimal(displayArray[54]);
@@ -2294,7 +2295,7 @@ namespace SolarStationMonitor.View.Frame
                     this.batUnderVolCtrlCheckBox.Checked = (Convert.ToInt32(list[2]) != 0);
                     for (int i = 0; i < 16; i++)
                     {
-                        this.displayControl[i].Text = list[i + 3];
+                        DisplayText.Set(this.displayControl[i], list[i + 3]);
                     }
                     // This loop includes displayControl[25], the battery value, as a plain
                     // NumericUpDown value. UpdateView rescales that field when it is above 100.
@@ -2304,11 +2305,11 @@ namespace SolarStationMonitor.View.Frame
                     }
                     for (int k = 26; k < 30; k++)
                     {
-                        this.displayControl[k].Text = list[k + 3];
+                        DisplayText.Set(this.displayControl[k], list[k + 3]);
                     }
                     for (int l = 30; l < 38; l++)
                     {
-                        this.displayControl[l].Text = list[l + 3];
+                        DisplayText.Set(this.displayControl[l], list[l + 3]);
                     }
                     for (int m = 38; m < 42; m++)
                     {
@@ -2316,7 +2317,7 @@ namespace SolarStationMonitor.View.Frame
                     }
                     for (int n = 42; n < 45; n++)
                     {
-                        this.displayControl[n].Text = list[n + 3];
+                        DisplayText.Set(this.displayControl[n], list[n + 3]);
                     }
                     for (int num = 45; num < 48; num++)
                     {
@@ -2324,13 +2325,13 @@ namespace SolarStationMonitor.View.Frame
                     }
                     for (int num2 = 48; num2 < 51; num2++)
                     {
-                        this.displayControl[num2].Text = list[num2 + 3];
+                        DisplayText.Set(this.displayControl[num2], list[num2 + 3]);
                     }
                     for (int num3 = 51; num3 < 54; num3++)
                     {
                         ((NumericUpDown)this.displayControl[num3]).Value = Convert.ToDecimal(list[num3 + 3]);
                     }
-                    this.displayControl[54].Text = list[57];
+                    DisplayText.Set(this.displayControl[54], list[57]);
                     MessageBox.Show(MultiLanguageBunble.GetString("ImportSettingSuccessfully"));
                 }
             }

@@ -1055,7 +1055,7 @@ namespace SolarStationMonitor.View.Frame
                     {
                         // The first display element is skipped, so element i + 1 goes to display
                         // control i.
-                        displayControl[i].Text = displayArray[i + 1];
+                        DisplayText.Set(displayControl[i], displayArray[i + 1]);
                     }
                 }
                 else if (data is OperationStatusData)
@@ -1189,7 +1189,7 @@ namespace SolarStationMonitor.View.Frame
                     // pickers, whose saved form is a full date-time string.
                     for (int i = 0; i < this.displayControl.Length; i++)
                     {
-                        this.displayControl[i].Text = strs[i + 2];
+                        DisplayText.Set(this.displayControl[i], strs[i + 2]);
                     }
                     MessageBox.Show(MultiLanguageBunble.GetString("ImportSettingSuccessfully"));
                 }
@@ -1228,7 +1228,7 @@ namespace SolarStationMonitor.View.Frame
             // 24 the minutes are forced to zero, so night time never goes past 24:00.
             if (this.nightHourDateTimePicker.Value.Minute == 24)
             {
-                this.nightMinuteDateTimePicker.Text = "0:0";
+                DisplayText.Set(this.nightMinuteDateTimePicker, "0:0");
             }
         }
         #endregion

@@ -305,8 +305,9 @@ namespace SolarStationMonitor.View.Frame
 
         private void timer_Tick(object sender, EventArgs e)
         {
-            localDateDateTimePicker.Text = DateTime.Now.ToLongDateString();
-            localTimeDateTimePicker.Text = DateTime.Now.ToLongTimeString();
+            // Value, not Text: Mono parses Text with the picker's own (short) format.
+            localDateDateTimePicker.Value = DateTime.Now;
+            localTimeDateTimePicker.Value = DateTime.Now;
         }
 
         private void stationNameComboBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -130,6 +130,25 @@ namespace SolarStationMonitor.View.Mediator
                 case "LEDLoadConfig4":
                     ShowDialog(new LEDConfigurationForm4(manager.ModbusController, operationMediator));
                     break;
+                case "ControlParameter":
+                case "ControlParameter1":
+                case "ControlParameter2":
+                case "ControlParameter3":
+                    ShowDialog(new ControlParameterForm(manager.ModbusController, operationMediator, operationKey));
+                    break;
+                case "DeviceInformation":
+                    ShowDialog(new DeviceInformationForm(manager.ModbusController, operationMediator));
+                    break;
+                case "FactoryOperation":
+                    ShowDialog(new FactoryOperationForm(manager.ModbusController, operationMediator));
+                    break;
+                case "PrintSetup":
+                    using (Frame.Print.formPageSetting form = new Frame.Print.formPageSetting(PrintMaster.PageSettings, PrintMaster.HeaderFooter, PrintMaster))
+                        form.ShowDialog();
+                    break;
+                case "PrintPreviewShortCut":
+                    PrintMaster.ShowPrintPreview();
+                    break;
                 case "About":
                     MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, MultiLanguageBunble.GetString("About"));
                     break;
@@ -146,14 +165,22 @@ namespace SolarStationMonitor.View.Mediator
         }
 
         /// <summary>
-        /// After the database file is replaced, the ports and stations are read again.
+        /// After the database file is replaced, the ports and stations are read again; then a
+        /// station notice naming no station makes the tree and the monitoring views re-read them.
         /// </summary>
         private static void ReloadManagers()
         {
             Model.GlobalManager.SerialPortManager.Default.Initialize();
             Model.GlobalManager.StationInfoManager.Default.Initialize();
             Model.GlobalManager.StationDataManager.Default.Initialize();
+            Model.GlobalManager.StationInfoManager.Default.Data.Initialize<string>(null);
+            Model.GlobalManager.StationInfoManager.Default.Data.NotifyObserver();
         }
+
+        /// <summary>
+        /// Prints the monitoring area (set by the main window, which holds the curves and the list).
+        /// </summary>
+        public Frame.Print.PrintMaster PrintMaster { get; set; }
 
         /// <summary>
         /// Opens a window with a copy of the curves of a station.

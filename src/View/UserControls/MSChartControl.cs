@@ -247,9 +247,9 @@ namespace SolarStationMonitor.View.UserControls
         /// </summary>
         public void SaveGraph()
         {
-            // The dialog result is ignored. Cancel leaves FileName as it was, so it saves to the
-            // last chosen path, or does nothing while FileName is empty.
-            saveFileDialog.ShowDialog();
+            // Cancel saves nothing (FileName would still hold the last chosen path).
+            if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                return;
             string path = saveFileDialog.FileName.ToString();  //打开保存对话框设置路径和照片名
             // The image is saved on a white background, and the on-screen Control colour is
             // restored afterwards in both branches.

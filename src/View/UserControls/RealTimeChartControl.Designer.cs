@@ -13,6 +13,9 @@ namespace SolarStationMonitor.View.UserControls
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            // Every constructor adds this control to the language observers.
+            if (disposing)
+                SolarStationMonitor.MultiLanguage.MultilanguageObserver.RemoveObserver(this);
             if (disposing && (components != null))
             {
                 components.Dispose();

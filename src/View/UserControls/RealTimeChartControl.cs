@@ -295,18 +295,18 @@ namespace SolarStationMonitor.View.UserControls
             // caller until they finish.
             this.Invoke(new MethodInvoker(() =>
             {
-                // Display array positions used: 0/1/2 are array voltage, current and power, 3/4/5
-                // are load voltage, current and power, 9/10 are battery voltage and current; the
-                // array must have at least 11 entries.
+                // The real-time data's display array, in the order of the station table's columns
+                // after RecordNum (see RefreshChart(DataRow)): 0/1/2 are array current, voltage
+                // and power, 3/4/5 load current, voltage and power, 6/7 battery current and voltage.
                 string[] array = data.GetDisplayArray();
 
-                this.voltMSChartControl.SetPoint("Array", DateTime.Now, Convert.ToDouble(array[0]));
-                this.voltMSChartControl.SetPoint("Battery", DateTime.Now, Convert.ToDouble(array[9]));
-                this.voltMSChartControl.SetPoint("Load", DateTime.Now, Convert.ToDouble(array[3]));
+                this.voltMSChartControl.SetPoint("Array", DateTime.Now, Convert.ToDouble(array[1]));
+                this.voltMSChartControl.SetPoint("Battery", DateTime.Now, Convert.ToDouble(array[7]));
+                this.voltMSChartControl.SetPoint("Load", DateTime.Now, Convert.ToDouble(array[4]));
 
-                this.curMSChartControl.SetPoint("Array", DateTime.Now, Convert.ToDouble(array[1]));
-                this.curMSChartControl.SetPoint("Battery", DateTime.Now, Convert.ToDouble(array[10]));
-                this.curMSChartControl.SetPoint("Load", DateTime.Now, Convert.ToDouble(array[4]));
+                this.curMSChartControl.SetPoint("Array", DateTime.Now, Convert.ToDouble(array[0]));
+                this.curMSChartControl.SetPoint("Battery", DateTime.Now, Convert.ToDouble(array[6]));
+                this.curMSChartControl.SetPoint("Load", DateTime.Now, Convert.ToDouble(array[3]));
 
                 this.powerMSChartControl.SetPoint("Array", DateTime.Now, Convert.ToDouble(array[2]));
                 this.powerMSChartControl.SetPoint("Load", DateTime.Now, Convert.ToDouble(array[5]));

@@ -70,6 +70,12 @@ namespace SolarStationMonitor.View.UserControls {
             {
                 components.Dispose();
             }
+            // A closed window's log no longer follows the stations.
+            if (disposing)
+            {
+                manager.SqlAndManagerController.RequestRemoveObserver(this);
+                manager.ModbusController.RequestRemoveObserver(this);
+            }
             base.Dispose(disposing);
         }
 

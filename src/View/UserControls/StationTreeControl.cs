@@ -85,6 +85,13 @@ namespace SolarStationMonitor.View.UserControls
             {
                 components.Dispose();
             }
+            // A closed window's tree no longer follows the stations (its Invoke would throw and
+            // stop the status from reaching the other observers).
+            if (disposing)
+            {
+                this.manager.SqlAndManagerController.RequestRemoveObserver(this);
+                this.manager.ModbusController.RequestRemoveObserver(this);
+            }
             base.Dispose(disposing);
         }
 
@@ -394,6 +401,9 @@ namespace SolarStationMonitor.View.UserControls
         private void RemoveChildNode(string nodeName, string portNodeName)
         {
             TreeNode portNode = this.FindPortNode(portNodeName);
+            // A notice naming no port (the managers were reloaded) only rebuilds the tree.
+            if (portNode == null)
+                return;
             TreeNode stationNode = this.FindStationNode(nodeName, portNode);
             portNode.Nodes.Remove(stationNode);
         }

@@ -32,7 +32,10 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
         /// </summary>
         public override ushort[] Operate()
         {
-            // Value 1 reads two registers from 0x9010. Value 2 reads three from 0x9100.
+            // Value 1 reads two registers from 0x9010. Value 2 reads three from 0x9100. Value 3
+            // reads the induction (IRD) block: six LED current percentages and the delay.
+            if (this.LiBattery == 3)
+                return Master.ReadDeviceHoldingRegister(0x90CD, 7);
             if (this.LiBattery == 1)//铅酸电池
             {
                 ushort[] res = new ushort[2];

@@ -28,6 +28,8 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
                 // Li mode 2 writes elements 7 and 8, the two password words, to 0x9100.
                 Master.WriteDeviceHoldingRegister(0x9100, WriteData.WriteArray.Slice(7, 2).ToArray());
             }
+            else if (LiBattery == 3)
+                Master.WriteDeviceHoldingRegister(0x90CD, WriteData.WriteArray.Slice(9, 7).ToArray());
             else
             {
                 // Any other mode writes the four temperature limits as one block and the backlight

@@ -17,6 +17,8 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
         float LideviceTempDischargeLimit;
         ushort passwordNumH;
         ushort passwordNumL;
+        // Induction (IRD) block 0x90CD as stored: six LED current percentages x100, then the delay.
+        ushort[] irdParameters = new ushort[7];
 
         #region Constructors
 
@@ -33,7 +35,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
 
         /// <summary>
         /// This order is fixed: the write operation slices 0-3 temperatures, 4 backlight, 5-6 Li
-        /// limits, 7-8 password.
+        /// limits, 7-8 password, 9-15 IRD block.
         /// </summary>
         public ushort[] WriteArray
         {
@@ -44,7 +46,8 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
                                            DataConverter.FloatToUshort(batTempUpLimit),DataConverter.FloatToUshort(batTemplowLimit),
                                            DataConverter.FloatToUshort(deviceTempUpLimit),DataConverter.FloatToUshort(deviceTempRecovery),backLightCtrl, 
                                            DataConverter.FloatToUshort(LideviceTempChargeLimit), DataConverter.FloatToUshort(LideviceTempDischargeLimit), 
-                                           passwordNumH, passwordNumL 
+                                           passwordNumH, passwordNumL,
+                                           irdParameters[0], irdParameters[1], irdParameters[2], irdParameters[3], irdParameters[4], irdParameters[5], irdParameters[6]
                                        };
                 return _writeArray;
             }
@@ -60,7 +63,9 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
             string[] _displayData = { batTempUpLimit.ToString("0.00"), batTemplowLimit.ToString("0.00"), 
                                       deviceTempUpLimit.ToString("0.00"),deviceTempRecovery.ToString("0.00"), backLightCtrl.ToString(),
                                       LideviceTempChargeLimit.ToString("0.00"), LideviceTempDischargeLimit.ToString("0.00"), 
-                                      passwordNumH.ToString(), passwordNumL.ToString() 
+                                      passwordNumH.ToString(), passwordNumL.ToString(),
+                                      irdParameters[0].ToString(), irdParameters[1].ToString(), irdParameters[2].ToString(), irdParameters[3].ToString(),
+                                      irdParameters[4].ToString(), irdParameters[5].ToString(), irdParameters[6].ToString()
                                     };
             return _displayData;
         }
@@ -93,6 +98,10 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
                 deviceTempUpLimit = (short)tempdata[2] / 100.0f;
                 deviceTempRecovery = (short)tempdata[3] / 100.0f;
                 backLightCtrl = tempdata[4];
+            }
+            else if (tempdata.Length == 7)
+            {
+                irdParameters = tempdata;
             }
             else if (tempdata.Length == 8)
             {

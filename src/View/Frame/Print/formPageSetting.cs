@@ -536,6 +536,8 @@ namespace SolarStationMonitor.View.Frame.Print
             this.btOK.Text = "确定";
             this.btOK.UseVisualStyleBackColor = true;
             this.btOK.Click += new System.EventHandler(this.btOK_Click);
+            // OK applies the entries and closes the dialog.
+            this.btOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             // 
             // btCancel
             // 

@@ -1,0 +1,320 @@
+using System;
+using System.Collections.Generic;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using SolarStationMonitor.Controller;
+using SolarStationMonitor.Model;
+using SolarStationMonitor.Model.GlobalManager;
+using SolarStationMonitor.MultiLanguage;
+using SolarStationMonitor.View.Frame;
+using SolarStationMonitor.View.Mediator;
+using Xunit;
+
+namespace SolarStationMonitor.Tests
+{
+    /// <summary>
+    /// The Parameter menu's device screens against the controller stand-in (slave 1 on Ui.Port),
+    /// as an administrator. Every value written is written back afterwards: the device is shared.
+    /// </summary>
+    public class DeviceScreenTests : IDisposable
+    {
+        private const string Station = "DeviceScreenStation";
+        private readonly MainForm form = new MainForm();
+        /// <summary>Texts of the message boxes shown, in order.</summary>
+        private readonly List<string> messages = new List<string>();
+
+        public DeviceScreenTests()
+        {
+            form.Show();
+            Application.DoEvents();
+            if (SerialPortManager.Default[Ui.Port] == null)
+                SerialPortManager.Default.Add(new SerialPort(Ui.Port, 9600, Parity.None, 8, StopBits.One));
+            if (StationInfoManager.Default[Station] == null)
+                AddStation(Station, Ui.Port, 1);
+            Ui.WithDialogs(() => Ui.ToolButton(form, "UserSwitch").PerformClick(), dialog =>
+            {
+                if (dialog is LogInForm)
+                {
+                    Ui.All<TextBox>(dialog).Single().Text = "111111";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+                if (!dialog.IsDisposed)
+                    dialog.Close();
+            });
+        }
+
+        public void Dispose()
+        {
+            if (!form.IsDisposed)
+                form.Close();
+        }
+
+        /// <summary>Adds a station that allows communication, as SqlAndManagerController.RequestAddStation does.</summary>
+        private static void AddStation(string name, string port, byte id)
+        {
+            IStationInfoModel info = ModelFactory.CreateStationInfoModel();
+            info.StationBasicInfo.Initialize(new[] { name, id.ToString(), "", "", "", "", "", "", "", "", "" });
+            info.PVArrayInfo.Initialize(Enumerable.Repeat("", 10).Select((s, i) => i == 0 ? name : s).ToArray());
+            info.BatteryInfo.Initialize(Enumerable.Repeat("", 9).Select((s, i) => i == 0 ? name : s).ToArray());
+            info.ControllerInfo.Initialize(new[] { name, "", "", "", "", "", "True", port, "" });
+            info.StationPictures.Initialize(new[] { name, "", "", "", "" });
+            StationDataManager.Default.Add(ModelFactory.CreateStationDataModel(info));
+            StationInfoManager.Default.Add(info);
+        }
+
+        /// <summary>
+        /// Opens the screen from its menu item and runs the job in it; message boxes are noted
+        /// and closed.
+        /// </summary>
+        private void Open<T>(string tag, Action<T> job) where T : Form
+        {
+            bool opened = false;
+            Exception failure = null;
+            Ui.WithDialogs(() => Ui.MenuItem(form, tag).PerformClick(), dialog =>
+            {
+                if (dialog is T)
+                {
+                    opened = true;
+                    // A failure inside the dialog's own message loop would be lost.
+                    try { job((T)dialog); }
+                    catch (Exception ex) { failure = ex; }
+                    finally { dialog.Close(); }
+                }
+                else
+                {
+                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    messages.Add(text == null ? dialog.Text : (string)text.GetValue(dialog));
+                    dialog.Close();
+                }
+            });
+            Assert.True(opened);
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        private static TC Find<TC>(Form screen, string name) where TC : Control
+        {
+            return (TC)screen.Controls.Find(name, true)[0];
+        }
+
+        private static void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>Clicks and waits for the message box that ends the operation; returns its text.</summary>
+        private string Click(Form screen, string button)
+        {
+            int count = messages.Count;
+            Find<Button>(screen, button).PerformClick();
+            Until(() => messages.Count > count);
+            return messages.Last();
+        }
+
+        private static void Choose(Form screen, string station)
+        {
+            Find<ComboBox>(screen, "stationNameComboBox").SelectedItem = station;
+        }
+
+        private static string Succeeded
+        {
+            get { return MultiLanguageBunble.GetString("OperationSucceeded"); }
+        }
+
+        [Fact]
+        public void RealTimeClockReadsAndWritesATypedAndTheLocalTime()
+        {
+            Open<RealTimeClockForm>("RealTimeClock", screen =>
+            {
+                Choose(screen, Station);
+                TextBox shown = screen.controllerTimeTextBox;
+                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                DateTime.Parse(shown.Text);
+
+                Find<Button>(screen, "timeControlMethodButton").PerformClick();
+                Find<DateTimePicker>(screen, "localDateDateTimePicker").Value = new DateTime(2031, 2, 3);
+                Find<DateTimePicker>(screen, "localTimeDateTimePicker").Value = new DateTime(2031, 2, 3, 4, 5, 6);
+                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                shown.Text = "";
+                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                Assert.Equal(new DateTime(2031, 2, 3, 4, 5, 6), DateTime.Parse(shown.Text));
+
+                // Back to the local time: the pickers follow the clock from the next tick.
+                Find<Button>(screen, "timeControlMethodButton").PerformClick();
+                Until(() => Find<DateTimePicker>(screen, "localDateDateTimePicker").Value.Date == DateTime.Today);
+                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                shown.Text = "";
+                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                Assert.InRange(DateTime.Parse(shown.Text), DateTime.Now.AddSeconds(-10), DateTime.Now.AddSeconds(1));
+            });
+        }
+
+        [Fact]
+        public void DeviceIdIsReadAndSetOnAPort()
+        {
+            var seen = new List<string>();
+            Open<DeviceIDSettingForm>("DeviceIDSetting", screen =>
+            {
+                Find<ComboBox>(screen, "serialPortComboBox").SelectedItem = Ui.Port;
+                TextBox id = Find<TextBox>(screen, "newIDTextBox");
+                Action read = () =>
+                {
+                    id.Text = "";
+                    Find<Button>(screen, "readIDButton").PerformClick();
+                    Until(() => id.Text != "");
+                    seen.Add(id.Text);
+                };
+                read();
+                try
+                {
+                    id.Text = "7";
+                    seen.Add(Click(screen, "setDeviceIDButton"));
+                    read();
+                }
+                finally
+                {
+                    id.Text = "1";
+                    seen.Add(Click(screen, "setDeviceIDButton"));
+                }
+                read();
+            });
+            Assert.Equal(new[] { "1", Succeeded, "7", Succeeded, "1" }, seen);
+        }
+
+        [Fact]
+        public void DeviceComParametersAreReadAndWritten()
+        {
+            Open<DeviceComParameterForm>("DeviceCOMSetting", screen =>
+            {
+                Choose(screen, Station);
+                ComboBox[] boxes = new[] { "baudRateComboBox", "dataBitsComboBox", "parityComboBox", "stopBitsComboBox" }
+                    .Select(name => Find<ComboBox>(screen, name)).ToArray();
+                Func<int[]> shown = () => boxes.Select(b => b.SelectedIndex).ToArray();
+                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                Assert.Equal(new[] { 5, 0, 0, 0 }, shown()); // 9600 8 N 1
+
+                int[] written = { 3, 1, 2, 2 };
+                for (int i = 0; i < 4; i++)
+                    boxes[i].SelectedIndex = written[i];
+                Assert.Equal(Succeeded, Click(screen, "updateDeviceButton"));
+                foreach (ComboBox box in boxes)
+                    box.SelectedIndex = 0;
+                Click(screen, "readDeviceButton");
+                int[] read = shown();
+
+                boxes[0].SelectedIndex = 5;
+                foreach (ComboBox box in boxes.Skip(1))
+                    box.SelectedIndex = 0;
+                Assert.Equal(Succeeded, Click(screen, "updateDeviceButton"));
+                Assert.Equal(written, read);
+            });
+        }
+
+        [Fact]
+        public void DeviceParametersCommonLithiumAndPasswordAreReadAndWritten()
+        {
+            Open<DeviceParameterSettingForm>("DeviceParameterSetting", screen =>
+            {
+                Choose(screen, Station);
+                Func<string, TextBox> box = name => Find<TextBox>(screen, name);
+                string[] common = { "batUpperTempLimitCurrentTextBox", "batLowerTempLimitCurrentTextBox",
+                    "devUpperTempLimitCurrentTextBox", "devRecoveryTempCurrentTextBox", "backLightCurrentTextBox" };
+                string[] lithium = { "ChargingLimitTemperatureTextBox", "DischargingLimitTemperatureTextBox" };
+                Func<string[], string[]> shown = names => names.Select(n => box(n).Text).ToArray();
+                Action<string[], string[]> type = (names, values) => { for (int i = 0; i < names.Length; i++) box(names[i]).Text = values[i]; };
+
+                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                string[] before = shown(common);
+                Assert.Equal(new[] { "65.00", "-40.00", "85.00", "75.00", "60" }, before);
+                string[] beforeLi = shown(lithium);
+                Assert.Equal("1234", box("ControllerPasswordTextBox").Text);
+
+                // Each Write looks only at its own boxes: the others are left empty.
+                type(lithium, new string[2]);
+                type(common, new[] { "70", "-10.5", "90", "70", "120" });
+                Assert.Equal(Succeeded, Click(screen, "updateDeviceButton"));
+                box("ControllerPasswordTextBox").Text = "5678";
+                Assert.Equal(Succeeded, Click(screen, "updateLiDeviceButton2"));
+                box("ControllerPasswordTextBox").Text = "";
+                type(lithium, new[] { "5", "-20" });
+                Assert.Equal(Succeeded, Click(screen, "updateLiDeviceButton"));
+                type(common.Concat(lithium).ToArray(), new string[7]);
+                box("ControllerPasswordTextBox").Text = "";
+                Click(screen, "readDeviceButton");
+                string[] after = shown(common.Concat(lithium).Concat(new[] { "ControllerPasswordTextBox" }).ToArray());
+
+                // The stand-in's Li limits lie outside the range the Li Write button accepts (it
+                // refuses them), so they go back through the controller in the same Li mode.
+                type(lithium, beforeLi);
+                Assert.EndsWith(MultiLanguageBunble.GetString("NotInRange"), Click(screen, "updateLiDeviceButton"));
+                int count = messages.Count;
+                new ModbusController().RequestWriteDeviceParameter(Station, 1, (DeviceParameterSettingForm)screen);
+                Until(() => messages.Count > count);
+                box("ControllerPasswordTextBox").Text = "1234";
+                Click(screen, "updateLiDeviceButton2");
+                type(common, before);
+                Assert.Equal(Succeeded, Click(screen, "updateDeviceButton"));
+
+                Assert.Equal(new[] { "70.00", "-10.50", "90.00", "70.00", "120", "5.00", "-20.00", "5678" }, after);
+            });
+        }
+
+        [Fact]
+        public void EachScreenPausesMonitoringWhileOpen()
+        {
+            OperationMediator mediator = (OperationMediator)typeof(MainForm)
+                .GetField("operationMediator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Ui.ToolButton(form, "Start").PerformClick();
+            foreach (string tag in new[] { "RealTimeClock", "DeviceIDSetting", "DeviceCOMSetting", "DeviceParameterSetting" })
+            {
+                bool runningInside = true;
+                Open<Form>(tag, screen => runningInside = mediator.OnProcess);
+                Assert.False(runningInside, tag);
+                Assert.True(mediator.OnProcess, tag);
+            }
+            Ui.ToolButton(form, "Stop").PerformClick();
+        }
+
+        [Fact]
+        public void AStationWhosePortIsMissingOrSilentShowsTheFailureAndTheScreenStaysUsable()
+        {
+            AddStation("DeviceScreenNoPort", Ui.Port + "-missing", 1);
+            AddStation("DeviceScreenSilent", Ui.Port, 9);
+            try
+            {
+                Open<RealTimeClockForm>("RealTimeClock", screen =>
+                {
+                    ComboBox stations = Find<ComboBox>(screen, "stationNameComboBox");
+                    Choose(screen, "DeviceScreenNoPort");
+                    Assert.Contains(Ui.Port + "-missing", Click(screen, "readDeviceButton"));
+                    Assert.True(stations.Enabled);
+
+                    Choose(screen, "DeviceScreenSilent");
+                    screen.controllerTimeTextBox.Text = "x";
+                    Assert.Equal(MultiLanguageBunble.GetString("OperationFailed"), Click(screen, "readDeviceButton"));
+                    Assert.Equal("", screen.controllerTimeTextBox.Text);
+                    Assert.True(stations.Enabled);
+
+                    Choose(screen, Station);
+                    Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                    Assert.NotEqual("", screen.controllerTimeTextBox.Text);
+                });
+            }
+            finally
+            {
+                new SqlAndManagerController().RequestRemoveStation("DeviceScreenNoPort");
+                new SqlAndManagerController().RequestRemoveStation("DeviceScreenSilent");
+            }
+        }
+    }
+}
