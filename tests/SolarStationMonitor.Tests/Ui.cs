@@ -25,6 +25,7 @@ namespace SolarStationMonitor.Tests
         {
             List<Form> seen = new List<Form>();
             List<string> titles = new List<string>();
+            Exception failure = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -34,12 +35,24 @@ namespace SolarStationMonitor.Tests
                         continue;
                     seen.Add(form);
                     titles.Add(form.Text);
-                    form.BeginInvoke(new MethodInvoker(() => handle(form)));
+                    form.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        try { handle(form); }
+                        catch (Exception ex)
+                        {
+                            // A failed check inside a dialog fails the test once the dialog is closed.
+                            failure = failure ?? ex;
+                            if (!form.IsDisposed)
+                                form.Close();
+                        }
+                    }));
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null)
+                throw new Exception("A dialog's check failed", failure);
             return titles;
         }
 
