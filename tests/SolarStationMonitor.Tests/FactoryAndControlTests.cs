@@ -9,6 +9,7 @@ using SolarStationMonitor.Model.Action.ModbusOperations;
 using SolarStationMonitor.Model.GlobalManager;
 using SolarStationMonitor.MultiLanguage;
 using SolarStationMonitor.View.Frame;
+using SolarStationMonitor.View.UserControls;
 using Xunit;
 
 namespace SolarStationMonitor.Tests
@@ -174,7 +175,7 @@ namespace SolarStationMonitor.Tests
         public void RootLogInRefusesAWrongPasswordAndLogsOut()
         {
             Func<ushort> loggedIn = () => Device(m => m.ReadDeviceHoldingRegister(0x9139, 1)[0]);
-            RichTextBox messages = Ui.All<RichTextBox>(form).Single();
+            RichTextBox messages = Ui.All<RichTextBox>(Ui.All<RunningStatusControl>(form).Single()).Single();
             OnScreen("FactoryOperation", screen =>
             {
                 TextBox password = Input<TextBox>(screen, "Password");
