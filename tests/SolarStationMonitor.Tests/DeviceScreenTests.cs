@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using SolarStationMonitor.Controller;
-using SolarStationMonitor.Model;
-using SolarStationMonitor.Model.GlobalManager;
 using SolarStationMonitor.MultiLanguage;
 using SolarStationMonitor.View.Frame;
 using SolarStationMonitor.View.Mediator;
@@ -23,47 +19,20 @@ namespace SolarStationMonitor.Tests
     public class DeviceScreenTests : IDisposable
     {
         private const string Station = "DeviceScreenStation";
-        private readonly MainForm form = new MainForm();
+        private readonly MainForm form = Ui.StartAsAdministrator();
         /// <summary>Texts of the message boxes shown, in order.</summary>
         private readonly List<string> messages = new List<string>();
 
         public DeviceScreenTests()
         {
-            form.Show();
-            Application.DoEvents();
-            if (SerialPortManager.Default[Ui.Port] == null)
-                SerialPortManager.Default.Add(new SerialPort(Ui.Port, 9600, Parity.None, 8, StopBits.One));
-            if (StationInfoManager.Default[Station] == null)
-                AddStation(Station, Ui.Port, 1);
-            Ui.WithDialogs(() => Ui.ToolButton(form, "UserSwitch").PerformClick(), dialog =>
-            {
-                if (dialog is LogInForm)
-                {
-                    Ui.All<TextBox>(dialog).Single().Text = "111111";
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }
-                if (!dialog.IsDisposed)
-                    dialog.Close();
-            });
+            Ui.AddPortSetting();
+            Ui.AddStation(Station, 1, Ui.Port);
         }
 
         public void Dispose()
         {
             if (!form.IsDisposed)
                 form.Close();
-        }
-
-        /// <summary>Adds a station that allows communication, as SqlAndManagerController.RequestAddStation does.</summary>
-        private static void AddStation(string name, string port, byte id)
-        {
-            IStationInfoModel info = ModelFactory.CreateStationInfoModel();
-            info.StationBasicInfo.Initialize(new[] { name, id.ToString(), "", "", "", "", "", "", "", "", "" });
-            info.PVArrayInfo.Initialize(Enumerable.Repeat("", 10).Select((s, i) => i == 0 ? name : s).ToArray());
-            info.BatteryInfo.Initialize(Enumerable.Repeat("", 9).Select((s, i) => i == 0 ? name : s).ToArray());
-            info.ControllerInfo.Initialize(new[] { name, "", "", "", "", "", "True", port, "" });
-            info.StationPictures.Initialize(new[] { name, "", "", "", "" });
-            StationDataManager.Default.Add(ModelFactory.CreateStationDataModel(info));
-            StationInfoManager.Default.Add(info);
         }
 
         /// <summary>
@@ -101,23 +70,12 @@ namespace SolarStationMonitor.Tests
             return (TC)screen.Controls.Find(name, true)[0];
         }
 
-        private static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done());
-        }
-
         /// <summary>Clicks and waits for the message box that ends the operation; returns its text.</summary>
         private string Click(Form screen, string button)
         {
             int count = messages.Count;
             Find<Button>(screen, button).PerformClick();
-            Until(() => messages.Count > count);
+            Ui.WaitFor(() => messages.Count > count);
             return messages.Last();
         }
 
@@ -151,7 +109,7 @@ namespace SolarStationMonitor.Tests
 
                 // Back to the local time: the pickers follow the clock from the next tick.
                 Find<Button>(screen, "timeControlMethodButton").PerformClick();
-                Until(() => Find<DateTimePicker>(screen, "localDateDateTimePicker").Value.Date == DateTime.Today);
+                Ui.WaitFor(() => Find<DateTimePicker>(screen, "localDateDateTimePicker").Value.Date == DateTime.Today);
                 Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
                 shown.Text = "";
                 Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
@@ -171,7 +129,7 @@ namespace SolarStationMonitor.Tests
                 {
                     id.Text = "";
                     Find<Button>(screen, "readIDButton").PerformClick();
-                    Until(() => id.Text != "");
+                    Ui.WaitFor(() => id.Text != "");
                     seen.Add(id.Text);
                 };
                 read();
@@ -259,7 +217,7 @@ namespace SolarStationMonitor.Tests
                 Assert.EndsWith(MultiLanguageBunble.GetString("NotInRange"), Click(screen, "updateLiDeviceButton"));
                 int count = messages.Count;
                 new ModbusController().RequestWriteDeviceParameter(Station, 1, (DeviceParameterSettingForm)screen);
-                Until(() => messages.Count > count);
+                Ui.WaitFor(() => messages.Count > count);
                 box("ControllerPasswordTextBox").Text = "1234";
                 Click(screen, "updateLiDeviceButton2");
                 type(common, before);
@@ -288,8 +246,8 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void AStationWhosePortIsMissingOrSilentShowsTheFailureAndTheScreenStaysUsable()
         {
-            AddStation("DeviceScreenNoPort", Ui.Port + "-missing", 1);
-            AddStation("DeviceScreenSilent", Ui.Port, 9);
+            Ui.AddStation("DeviceScreenNoPort", 1, Ui.Port + "-missing");
+            Ui.AddStation("DeviceScreenSilent", 9, Ui.Port);
             try
             {
                 Open<RealTimeClockForm>("RealTimeClock", screen =>

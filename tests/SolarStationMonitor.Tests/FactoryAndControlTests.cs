@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using SolarStationMonitor.Model;
 using SolarStationMonitor.Model.Action.ModbusOperations;
 using SolarStationMonitor.Model.GlobalManager;
 using SolarStationMonitor.MultiLanguage;
@@ -30,51 +28,15 @@ namespace SolarStationMonitor.Tests
 
         public FactoryAndControlTests()
         {
-            SerialPortManager.Default.Initialize();
-            StationInfoManager.Default.Initialize();
-            if (SerialPortManager.Default[Ui.Port] == null)
-                SerialPortManager.Default.Add(new SerialPort(Ui.Port, 9600, Parity.None, 8, StopBits.One));
-            if (StationInfoManager.Default[Station] == null)
-            {
-                IStationInfoModel station = ModelFactory.CreateStationInfoModel();
-                station.StationBasicInfo.Initialize(new[] { Station, "1", "", "", "", "", "", "", "", "", "" });
-                station.PVArrayInfo.Initialize(new[] { Station, "", "", "", "", "", "", "", "", "" });
-                station.BatteryInfo.Initialize(new[] { Station, "", "", "", "", "", "", "", "" });
-                station.ControllerInfo.Initialize(new[] { Station, "10", "", "", "", "", "True", Ui.Port, "" });
-                station.StationPictures.Initialize(new[] { Station, "", "", "", "" });
-                StationInfoManager.Default.Add(station);
-            }
-            form = new MainForm();
-            form.Show();
-            Application.DoEvents();
-            Ui.WithDialogs(() => Ui.ToolButton(form, "UserSwitch").PerformClick(), dialog =>
-            {
-                if (dialog is LogInForm)
-                {
-                    Ui.All<TextBox>(dialog).Single().Text = "111111";
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }
-                if (!dialog.IsDisposed)
-                    dialog.Close();
-            });
+            form = Ui.StartAsAdministrator();
+            Ui.AddPortSetting();
+            Ui.AddStation(Station, 1, Ui.Port);
         }
 
         public void Dispose()
         {
             if (!form.IsDisposed)
                 form.Close();
-        }
-
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!condition())
-            {
-                if (DateTime.Now > end)
-                    throw new TimeoutException();
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         /// <summary>
@@ -117,7 +79,7 @@ namespace SolarStationMonitor.Tests
         {
             int count = boxes.Count;
             Ui.All<Button>(screen).Single(b => button.Equals(b.Tag)).PerformClick();
-            WaitFor(() => boxes.Count > count);
+            Ui.WaitFor(() => boxes.Count > count);
             return boxes.Last();
         }
 
@@ -133,7 +95,7 @@ namespace SolarStationMonitor.Tests
                 try { value = read(new ModbusMasterOperator(SerialPortManager.Default[Ui.Port], 1)); }
                 finally { done.Set(); }
             });
-            WaitFor(() => done.IsSet);
+            Ui.WaitFor(() => done.IsSet);
             return value;
         }
 
@@ -181,7 +143,7 @@ namespace SolarStationMonitor.Tests
                 TextBox password = Input<TextBox>(screen, "Password");
                 password.Text = "654321";
                 Assert.Equal(Failed, Press(screen, "LogIn"));
-                WaitFor(() => messages.Text.Contains(MultiLanguageBunble.GetString("LogInFailed")));
+                Ui.WaitFor(() => messages.Text.Contains(MultiLanguageBunble.GetString("LogInFailed")));
                 Assert.Equal(0, loggedIn());
                 password.Text = "123456";
                 Assert.Equal(Succeeded, Press(screen, "LogIn"));

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
-using SolarStationMonitor.Model;
 using SolarStationMonitor.Model.Action.ModbusOperations;
 using SolarStationMonitor.Model.GlobalManager;
 using SolarStationMonitor.MultiLanguage;
@@ -24,7 +22,7 @@ namespace SolarStationMonitor.Tests
     public class LoadConfigTests : IDisposable
     {
         private const string Station = "LoadConfigStation";
-        private readonly MainForm form = new MainForm();
+        private readonly MainForm form = Ui.StartAsAdministrator();
         /// <summary>Texts of the message boxes shown, in order.</summary>
         private readonly List<string> messages = new List<string>();
         /// <summary>What to do in each kind of window that opens; other windows are file dialogs.</summary>
@@ -40,31 +38,8 @@ namespace SolarStationMonitor.Tests
 
         public LoadConfigTests()
         {
-            form.Show();
-            Application.DoEvents();
-            if (SerialPortManager.Default[Ui.Port] == null)
-                SerialPortManager.Default.Add(new SerialPort(Ui.Port, 9600, Parity.None, 8, StopBits.One));
-            if (StationInfoManager.Default[Station] == null)
-            {
-                IStationInfoModel info = ModelFactory.CreateStationInfoModel();
-                info.StationBasicInfo.Initialize(new[] { Station, "1", "", "", "", "", "", "", "", "", "" });
-                info.PVArrayInfo.Initialize(Enumerable.Repeat("", 10).Select((s, i) => i == 0 ? Station : s).ToArray());
-                info.BatteryInfo.Initialize(Enumerable.Repeat("", 9).Select((s, i) => i == 0 ? Station : s).ToArray());
-                info.ControllerInfo.Initialize(new[] { Station, "", "", "", "", "", "True", Ui.Port, "" });
-                info.StationPictures.Initialize(new[] { Station, "", "", "", "" });
-                StationDataManager.Default.Add(ModelFactory.CreateStationDataModel(info));
-                StationInfoManager.Default.Add(info);
-            }
-            Ui.WithDialogs(() => Ui.ToolButton(form, "UserSwitch").PerformClick(), dialog =>
-            {
-                if (dialog is LogInForm)
-                {
-                    Ui.All<TextBox>(dialog).Single().Text = "111111";
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }
-                if (!dialog.IsDisposed)
-                    dialog.Close();
-            });
+            Ui.AddPortSetting();
+            Ui.AddStation(Station, 1, Ui.Port);
             File.Delete(file);
             underVoltage = OnDevice(master => master.ReadDeviceHoldingRegister(0x9072, 2));
         }
@@ -154,13 +129,7 @@ namespace SolarStationMonitor.Tests
         {
             int count = messages.Count;
             Find<Button>(screen, button).PerformClick();
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (messages.Count == count && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(messages.Count > count, button + " ended without a message");
+            Ui.WaitFor(() => messages.Count > count);
             return messages.Last();
         }
 

@@ -8,13 +8,7 @@ namespace SolarStationMonitor.Tests
 {
     public class MainWindowTests : IDisposable
     {
-        private readonly MainForm form = new MainForm();
-
-        public MainWindowTests()
-        {
-            form.Show();
-            Application.DoEvents();
-        }
+        private readonly MainForm form = Ui.Start();
 
         public void Dispose()
         {

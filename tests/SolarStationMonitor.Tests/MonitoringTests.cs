@@ -3,7 +3,6 @@ using System.Data.Common;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
-using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -36,21 +35,8 @@ namespace SolarStationMonitor.Tests
             saved = (SoftwareSettingData)settings.Data;
             saved = new SoftwareSettingData(saved.WriteArray);
             settings.SetRecordSettings(1, 1, saved.LastUser);
-            if (SerialPortManager.Default[Ui.Port] == null)
-                SerialPortManager.Default.Add(new SerialPort(Ui.Port, 9600, Parity.None, 8, StopBits.One));
-            form = new MainForm();
-            form.Show();
-            Application.DoEvents();
-            Ui.WithDialogs(() => Ui.ToolButton(form, "UserSwitch").PerformClick(), dialog =>
-            {
-                if (dialog is LogInForm)
-                {
-                    Ui.All<TextBox>(dialog).Single().Text = "111111";
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }
-                if (!dialog.IsDisposed)
-                    dialog.Close();
-            });
+            Ui.AddPortSetting();
+            form = Ui.StartAsAdministrator();
             AddStation(stationA, "1");
             AddStation(stationB, "2");
         }
@@ -84,14 +70,6 @@ namespace SolarStationMonitor.Tests
                     dialog.Close();
             });
             Assert.NotNull(StationInfoManager.Default[name]);
-        }
-
-        private static void Until(Func<bool> done, int seconds = 10)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end)
-                Wait(20);
-            Assert.True(done());
         }
 
         private static void Wait(int milliseconds)
@@ -143,7 +121,7 @@ namespace SolarStationMonitor.Tests
         private void StartMonitoring()
         {
             Ui.ToolButton(form, "Start").PerformClick();
-            Until(() => Rows(stationA, "1") > 0 && StationNode(stationB).ImageIndex == 2);
+            Ui.WaitFor(() => Rows(stationA, "1") > 0 && StationNode(stationB).ImageIndex == 2);
         }
 
         [Fact]
@@ -154,7 +132,7 @@ namespace SolarStationMonitor.Tests
             ListView readings = Ui.All<ListView>(RealTime).Single();
             StartMonitoring();
             // The stand-in's array voltage and battery temperature (℃ unless the setting says ℉).
-            Until(() => readings.Items[1].SubItems[1].Text == "18.50" && ArrayCurve(chart).Length >= 2);
+            Ui.WaitFor(() => readings.Items[1].SubItems[1].Text == "18.50" && ArrayCurve(chart).Length >= 2);
             Assert.Contains(readings.Items[8].SubItems[1].Text, new[] { "25.30", "77.54" });
             Assert.Equal(18.5, ArrayCurve(chart).Last());
             Assert.Equal(3, StationNode(stationA).ImageIndex);
@@ -175,7 +153,7 @@ namespace SolarStationMonitor.Tests
                 {
                     // The same button resumes.
                     Ui.ToolButton(form, "Pause").PerformClick();
-                    Until(() => Rows(stationA, "1") > rows);
+                    Ui.WaitFor(() => Rows(stationA, "1") > rows);
                 }
             }
         }
@@ -188,7 +166,7 @@ namespace SolarStationMonitor.Tests
             GlobalMonitoringControl global = Ui.All<GlobalMonitoringControl>(form).Single();
             Assert.True(global.Visible && !RealTime.Visible);
             Func<string, ListViewItem> row = name => global.StationListView.Items.Cast<ListViewItem>().SingleOrDefault(item => item.Text == name);
-            Until(() => row(stationA) != null && row(stationA).SubItems[4].Text == "18.50" && row(stationB) != null && row(stationB).ImageIndex == 2);
+            Ui.WaitFor(() => row(stationA) != null && row(stationA).SubItems[4].Text == "18.50" && row(stationB) != null && row(stationB).ImageIndex == 2);
             Assert.Equal("1", row(stationA).SubItems[1].Text);
             Assert.Equal(3, row(stationA).ImageIndex);
             Assert.Equal("2", row(stationB).SubItems[1].Text);
@@ -203,7 +181,7 @@ namespace SolarStationMonitor.Tests
             Choose(stationA);
             RealTimeChartControl chart = RealTime.Chart;
             StartMonitoring();
-            Until(() => ArrayCurve(chart).Length >= 2);
+            Ui.WaitFor(() => ArrayCurve(chart).Length >= 2);
             Ui.ToolButton(form, "Stop").PerformClick();
             Wait(1500);
 

@@ -20,23 +20,10 @@ namespace SolarStationMonitor.Tests
     /// </summary>
     public class StationTests
     {
-        private static MainForm Start()
-        {
-            MainForm form = new MainForm();
-            form.Show();
-            Application.DoEvents();
-            Run(Ui.ToolButton(form, "UserSwitch").PerformClick, dialog =>
-            {
-                Ui.All<TextBox>(dialog).Single().Text = "111111";
-                ((Button)dialog.AcceptButton).PerformClick();
-            });
-            return form;
-        }
-
         private static MainForm Restart(MainForm form)
         {
             form.Close();
-            return Start();
+            return Ui.StartAsAdministrator();
         }
 
         /// <summary>
@@ -111,12 +98,6 @@ namespace SolarStationMonitor.Tests
             return Run(TreeItem(form, node, tag).PerformClick, fill);
         }
 
-        private static void EnsurePort()
-        {
-            if (SerialPortManager.Default[Ui.Port] == null)
-                SerialPortManager.Default.Add(new SerialPort(Ui.Port, 9600, Parity.None, 8, StopBits.One));
-        }
-
         /// <summary>Fills the station form's required fields (the rest keep the form's own values).</summary>
         private static void StationFields(Form dialog, string name, string district)
         {
@@ -169,7 +150,7 @@ namespace SolarStationMonitor.Tests
             SerialPort found = SerialPortManager.Default[Ui.Port];
             if (found != null)
                 SerialPortManager.Default.Remove(found);
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 List<string> said = Run(Ui.MenuItem(form, "COMConfiguration").PerformClick, dialog =>
@@ -217,9 +198,9 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void AddStationFromTheMenuAndTheTreeStoresListsAndMakesItsTable()
         {
-            EnsurePort();
+            Ui.AddPortSetting();
             string first = Unique("Add"), second = Unique("Add");
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 Assert.Equal(new[] { Said("AddStationSuceeded") }, AddStation(form, first));
@@ -248,9 +229,9 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void BadStationInputIsRefusedWithItsMessage()
         {
-            EnsurePort();
+            Ui.AddPortSetting();
             string existing = Unique("Bad"), name = Unique("Bad");
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 AddStation(form, existing);
@@ -283,9 +264,9 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void ViewStationFromTheTreeAndByDoubleClickShowsItReadOnly()
         {
-            EnsurePort();
+            Ui.AddPortSetting();
             string name = Unique("View");
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 AddStation(form, name);
@@ -312,9 +293,9 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void AlterStationStoresTheChangedFields()
         {
-            EnsurePort();
+            Ui.AddPortSetting();
             string name = Unique("Alter");
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 AddStation(form, name);
@@ -342,9 +323,9 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void DeleteStationFromTheTreeRemovesItAndItsTable()
         {
-            EnsurePort();
+            Ui.AddPortSetting();
             string name = Unique("Delete");
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 AddStation(form, name);
@@ -367,9 +348,9 @@ namespace SolarStationMonitor.Tests
         public void RemovePortFromTheTreeFirstDropsTheSettingThenTheStationsLeftOnIt()
         {
             SerialPort found = SerialPortManager.Default[Ui.Port];
-            EnsurePort();
+            Ui.AddPortSetting();
             string name = Unique("Port");
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 AddStation(form, name);
@@ -415,9 +396,9 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void MaintenanceRecordsAreReadAddedAndDeleted()
         {
-            EnsurePort();
+            Ui.AddPortSetting();
             string name = Unique("Record");
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 AddStation(form, name);
@@ -455,9 +436,9 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void AlterStationRenamesOnlyToAFreeNameAndMovesTheTableWithNameAndId()
         {
-            EnsurePort();
+            Ui.AddPortSetting();
             string name = Unique("Rename"), renamed = Unique("Rename"), other = Unique("Rename");
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 AddStation(form, name);
@@ -512,10 +493,10 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void ImportDataRestoresTheExportedStations()
         {
-            EnsurePort();
+            Ui.AddPortSetting();
             string name = Unique("Backup");
             string backup = Path.Combine(Path.GetTempPath(), Unique("backup") + ".mdb.bak");
-            MainForm form = Start();
+            MainForm form = Ui.StartAsAdministrator();
             try
             {
                 AddStation(form, name);

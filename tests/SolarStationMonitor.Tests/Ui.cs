@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
+using SolarStationMonitor.Model;
+using SolarStationMonitor.Model.GlobalManager;
+using SolarStationMonitor.View.Frame;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,6 +20,69 @@ namespace SolarStationMonitor.Tests
     {
         /// <summary>The serial port the controller stand-in answers on (see tests/run-tests.sh).</summary>
         public static readonly string Port = Environment.GetEnvironmentVariable("PROGRAM_PORT") ?? "/dev/ttyS90";
+
+        /// <summary>Opens the main window as the program starts it.</summary>
+        public static MainForm Start()
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Opens the main window and logs in as administrator from the toolbar.</summary>
+        public static MainForm StartAsAdministrator()
+        {
+            MainForm form = Start();
+            WithDialogs(() => ToolButton(form, "UserSwitch").PerformClick(), dialog =>
+            {
+                if (dialog is LogInForm)
+                {
+                    All<TextBox>(dialog).Single().Text = "111111";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+                if (!dialog.IsDisposed)
+                    dialog.Close();
+            });
+            return form;
+        }
+
+        /// <summary>Adds the serial port setting of Port (9600 8N1) unless it is there.</summary>
+        public static void AddPortSetting()
+        {
+            if (SerialPortManager.Default[Port] == null)
+                SerialPortManager.Default.Add(new SerialPort(Port, 9600, Parity.None, 8, StopBits.One));
+        }
+
+        /// <summary>
+        /// Adds a station that allows communication, as SqlAndManagerController.RequestAddStation
+        /// does, unless one of that name is there.
+        /// </summary>
+        public static void AddStation(string name, byte id, string port)
+        {
+            if (StationInfoManager.Default[name] != null)
+                return;
+            IStationInfoModel info = ModelFactory.CreateStationInfoModel();
+            info.StationBasicInfo.Initialize(new[] { name, id.ToString(), "", "", "", "", "", "", "", "", "" });
+            info.PVArrayInfo.Initialize(Enumerable.Repeat("", 10).Select((s, i) => i == 0 ? name : s).ToArray());
+            info.BatteryInfo.Initialize(Enumerable.Repeat("", 9).Select((s, i) => i == 0 ? name : s).ToArray());
+            info.ControllerInfo.Initialize(new[] { name, "", "", "", "", "", "True", port, "" });
+            info.StationPictures.Initialize(new[] { name, "", "", "", "" });
+            StationDataManager.Default.Add(ModelFactory.CreateStationDataModel(info));
+            StationInfoManager.Default.Add(info);
+        }
+
+        /// <summary>Pumps the UI until the condition holds; fails after 10 s.</summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
 
         /// <summary>
         /// Runs the action; every modal window that opens meanwhile is handed once to handle,

@@ -8,14 +8,6 @@ namespace SolarStationMonitor.Tests
 {
     public class UserAndSettingsTests
     {
-        private static MainForm Start()
-        {
-            MainForm form = new MainForm();
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         /// <summary>Log in from the toolbar, typing the password into the log-in window.</summary>
         private static System.Collections.Generic.List<string> LogIn(MainForm form, string password)
         {
@@ -41,7 +33,7 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void LogInWithTheStoredPasswordAndLogOff()
         {
-            MainForm form = Start();
+            MainForm form = Ui.Start();
             try
             {
                 Assert.False(AdminItemsEnabled(form));
@@ -61,7 +53,7 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void ChangedPasswordIsTheOneTheNextLogInChecks()
         {
-            MainForm form = Start();
+            MainForm form = Ui.Start();
             try
             {
                 LogIn(form, "111111");
@@ -95,14 +87,14 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void LanguageSwitchesTheOpenWindowAndSurvivesARestart()
         {
-            MainForm form = Start();
+            MainForm form = Ui.Start();
             Ui.MenuItem(form, "English").PerformClick();
             Assert.Equal("en-US", MultiLanguageBunble.Language.ToString());
             Assert.True(Ui.MenuItem(form, "English").Checked);
             Assert.Equal(MultiLanguageBunble.GetString("SystemShortCut"), Ui.MenuItem(form, "SystemShortCut").Text);
             form.Close();
 
-            form = Start();
+            form = Ui.Start();
             Assert.Equal("en-US", MultiLanguageBunble.Language.ToString());
             Ui.MenuItem(form, "Chinese").PerformClick();
             Assert.Equal("zh-CN", MultiLanguageBunble.Language.ToString());
@@ -114,14 +106,14 @@ namespace SolarStationMonitor.Tests
         [Fact]
         public void SystemConfigurationIsKeptAfterARestart()
         {
-            MainForm form = Start();
+            MainForm form = Ui.Start();
             LogIn(form, "111111");
             string[] shown = Configure(form, "℉", "5", true);
             Assert.Equal(new[] { "℃", "10", "False" }, shown);
             Assert.Equal("77.00", new Controller.UserAndSettingController().GetTemperature("25"));
             form.Close();
 
-            form = Start();
+            form = Ui.Start();
             LogIn(form, "111111");
             shown = Configure(form, "℃", "10", false);
             Assert.Equal(new[] { "℉", "5", "True" }, shown);
