@@ -211,13 +211,8 @@ namespace SolarStationMonitor.Tests
                 Click(screen, "readDeviceButton");
                 string[] after = shown(common.Concat(lithium).Concat(new[] { "ControllerPasswordTextBox" }).ToArray());
 
-                // The stand-in's Li limits lie outside the range the Li Write button accepts (it
-                // refuses them), so they go back through the controller in the same Li mode.
                 type(lithium, beforeLi);
-                Assert.EndsWith(MultiLanguageBunble.GetString("NotInRange"), Click(screen, "updateLiDeviceButton"));
-                int count = messages.Count;
-                new ModbusController().RequestWriteDeviceParameter(Station, 1, (DeviceParameterSettingForm)screen);
-                Ui.WaitFor(() => messages.Count > count);
+                Assert.Equal(Succeeded, Click(screen, "updateLiDeviceButton"));
                 box("ControllerPasswordTextBox").Text = "1234";
                 Click(screen, "updateLiDeviceButton2");
                 type(common, before);

@@ -193,7 +193,7 @@ namespace SolarStationMonitor.Tests
         {
             IStationDataModel station = Station();
             string[] shown = Run(station, station.DeviceParameter, s => s.ReadDeviceParameter(0));
-            Assert.Equal(new[] { "65.00", "-40.00", "85.00", "75.00", "60", "45.00", "-40.00", "12594", "13108" }, shown.Take(9));
+            Assert.Equal(new[] { "65.00", "-40.00", "85.00", "75.00", "60", "0.00", "-20.00", "12594", "13108" }, shown.Take(9));
             // 0: temperatures and backlight, 1: lithium temperature limits, 2: password
             foreach (int[] kind in new[] { new[] { 0, 4, 90, 4 }, new[] { 1, 5, 4000, 5 }, new[] { 2, 7, 0x3939, 7 } })
             {
