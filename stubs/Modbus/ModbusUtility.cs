@@ -1,6 +1,7 @@
 // Stand-in for the NModbus 1.x library (Modbus.dll), which no package feed serves: only the one
 // member the program calls, Modbus.Utility.ModbusUtility.NetworkBytesToHostUInt16, written from
-// its callers (they pack {Hour, Minute} byte pairs into one register word, first byte high).
+// its callers (they pack byte pairs, {Hour, Minute} or ASCII log-in text, into register words,
+// first byte high).
 
 namespace Modbus.Utility
 {

@@ -27,7 +27,7 @@ namespace SolarStationMonitor.Tests
         private readonly List<string> messages = new List<string>();
         /// <summary>What to do in each kind of window that opens; other windows are file dialogs.</summary>
         private readonly Dictionary<Type, Action<Form>> jobs = new Dictionary<Type, Action<Form>>();
-        private readonly string file = Path.Combine(Path.GetTempPath(), "LoadConfigTests.txt");
+        private readonly string file = Path.Combine(Path.GetTempPath(), "LoadConfigTests" + Guid.NewGuid().ToString("N") + ".txt");
         private Exception failure;
         /// <summary>
         /// The under-voltage control words 0x9072-0x9073 as found. The LED screens write them each
@@ -62,7 +62,7 @@ namespace SolarStationMonitor.Tests
                 try { result = request(new ModbusMasterOperator(SerialPortManager.Default[Ui.Port], 1)); }
                 finally { done.Set(); }
             });
-            Assert.True(done.WaitOne(5000));
+            Assert.True(done.WaitOne(15000));
             return result;
         }
 

@@ -1185,7 +1185,7 @@ namespace SolarStationMonitor.View.Frame
                     ((RadioButton)this.controls[Convert.ToInt32(strs[0])]).Checked = true;
                     this.doubleTimingCheckBox.Checked = Convert.ToInt32(strs[1]) != 0;
 
-                    // All twelve display controls are set through Text, including the night
+                    // All twelve display controls are set from the text, including the night
                     // pickers, whose saved form is a full date-time string.
                     for (int i = 0; i < this.displayControl.Length; i++)
                     {

@@ -13,8 +13,8 @@ namespace SolarStationMonitor.View.Frame
     /// <summary>
     /// Common part of the control-parameter, device-information and factory-operation screens, in
     /// the manner of the other device screens: a station list, rows of label and value, a row of
-    /// buttons. Monitoring pauses while the screen is open. Each status that is not real-time shows
-    /// its result and re-enables the station list, which an operation disables.
+    /// buttons. Monitoring pauses while the screen is open. Each status re-enables the station list,
+    /// which an operation disables; one that is not real-time also shows its result.
     /// </summary>
     class StationOperationForm : Form, View.IView
     {

@@ -27,7 +27,6 @@ namespace SolarStationMonitor.View.UserControls
         private const int GrayStationImageIndex = 4;
 
         private readonly ControllerManager manager;
-        private readonly OperationMediator operationMediator;
         private readonly ListView stationListView = new ListView();
         private readonly Timer refreshTimer = new Timer();
         private string temperatureUnit = "℃";
@@ -35,7 +34,6 @@ namespace SolarStationMonitor.View.UserControls
         public GlobalMonitoringControl(ControllerManager manager, OperationMediator operationMediator)
         {
             this.manager = manager;
-            this.operationMediator = operationMediator;
             stationListView.View = System.Windows.Forms.View.Details;
             stationListView.FullRowSelect = true;
             stationListView.Dock = DockStyle.Fill;
