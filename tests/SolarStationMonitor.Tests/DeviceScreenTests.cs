@@ -65,23 +65,9 @@ namespace SolarStationMonitor.Tests
                 ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
-        private static TC Find<TC>(Form screen, string name) where TC : Control
-        {
-            return (TC)screen.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>Clicks and waits for the message box that ends the operation; returns its text.</summary>
-        private string Click(Form screen, string button)
-        {
-            int count = messages.Count;
-            Find<Button>(screen, button).PerformClick();
-            Ui.WaitFor(() => messages.Count > count);
-            return messages.Last();
-        }
-
         private static void Choose(Form screen, string station)
         {
-            Find<ComboBox>(screen, "stationNameComboBox").SelectedItem = station;
+            Ui.Find<ComboBox>(screen, "stationNameComboBox").SelectedItem = station;
         }
 
         private static string Succeeded
@@ -96,23 +82,23 @@ namespace SolarStationMonitor.Tests
             {
                 Choose(screen, Station);
                 TextBox shown = screen.controllerTimeTextBox;
-                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "readDeviceButton", messages));
                 DateTime.Parse(shown.Text);
 
-                Find<Button>(screen, "timeControlMethodButton").PerformClick();
-                Find<DateTimePicker>(screen, "localDateDateTimePicker").Value = new DateTime(2031, 2, 3);
-                Find<DateTimePicker>(screen, "localTimeDateTimePicker").Value = new DateTime(2031, 2, 3, 4, 5, 6);
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Ui.Find<Button>(screen, "timeControlMethodButton").PerformClick();
+                Ui.Find<DateTimePicker>(screen, "localDateDateTimePicker").Value = new DateTime(2031, 2, 3);
+                Ui.Find<DateTimePicker>(screen, "localTimeDateTimePicker").Value = new DateTime(2031, 2, 3, 4, 5, 6);
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 shown.Text = "";
-                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "readDeviceButton", messages));
                 Assert.Equal(new DateTime(2031, 2, 3, 4, 5, 6), DateTime.Parse(shown.Text));
 
                 // Back to the local time: the pickers follow the clock from the next tick.
-                Find<Button>(screen, "timeControlMethodButton").PerformClick();
-                Ui.WaitFor(() => Find<DateTimePicker>(screen, "localDateDateTimePicker").Value.Date == DateTime.Today);
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Ui.Find<Button>(screen, "timeControlMethodButton").PerformClick();
+                Ui.WaitFor(() => Ui.Find<DateTimePicker>(screen, "localDateDateTimePicker").Value.Date == DateTime.Today);
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 shown.Text = "";
-                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "readDeviceButton", messages));
                 Assert.InRange(DateTime.Parse(shown.Text), DateTime.Now.AddSeconds(-10), DateTime.Now.AddSeconds(1));
             });
         }
@@ -123,12 +109,12 @@ namespace SolarStationMonitor.Tests
             var seen = new List<string>();
             Open<DeviceIDSettingForm>("DeviceIDSetting", screen =>
             {
-                Find<ComboBox>(screen, "serialPortComboBox").SelectedItem = Ui.Port;
-                TextBox id = Find<TextBox>(screen, "newIDTextBox");
+                Ui.Find<ComboBox>(screen, "serialPortComboBox").SelectedItem = Ui.Port;
+                TextBox id = Ui.Find<TextBox>(screen, "newIDTextBox");
                 Action read = () =>
                 {
                     id.Text = "";
-                    Find<Button>(screen, "readIDButton").PerformClick();
+                    Ui.Find<Button>(screen, "readIDButton").PerformClick();
                     Ui.WaitFor(() => id.Text != "");
                     seen.Add(id.Text);
                 };
@@ -136,13 +122,13 @@ namespace SolarStationMonitor.Tests
                 try
                 {
                     id.Text = "7";
-                    seen.Add(Click(screen, "setDeviceIDButton"));
+                    seen.Add(Ui.Click(screen, "setDeviceIDButton", messages));
                     read();
                 }
                 finally
                 {
                     id.Text = "1";
-                    seen.Add(Click(screen, "setDeviceIDButton"));
+                    seen.Add(Ui.Click(screen, "setDeviceIDButton", messages));
                 }
                 read();
             });
@@ -156,24 +142,24 @@ namespace SolarStationMonitor.Tests
             {
                 Choose(screen, Station);
                 ComboBox[] boxes = new[] { "baudRateComboBox", "dataBitsComboBox", "parityComboBox", "stopBitsComboBox" }
-                    .Select(name => Find<ComboBox>(screen, name)).ToArray();
+                    .Select(name => Ui.Find<ComboBox>(screen, name)).ToArray();
                 Func<int[]> shown = () => boxes.Select(b => b.SelectedIndex).ToArray();
-                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "readDeviceButton", messages));
                 Assert.Equal(new[] { 5, 0, 0, 0 }, shown()); // 9600 8 N 1
 
                 int[] written = { 3, 1, 2, 2 };
                 for (int i = 0; i < 4; i++)
                     boxes[i].SelectedIndex = written[i];
-                Assert.Equal(Succeeded, Click(screen, "updateDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "updateDeviceButton", messages));
                 foreach (ComboBox box in boxes)
                     box.SelectedIndex = 0;
-                Click(screen, "readDeviceButton");
+                Ui.Click(screen, "readDeviceButton", messages);
                 int[] read = shown();
 
                 boxes[0].SelectedIndex = 5;
                 foreach (ComboBox box in boxes.Skip(1))
                     box.SelectedIndex = 0;
-                Assert.Equal(Succeeded, Click(screen, "updateDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "updateDeviceButton", messages));
                 Assert.Equal(written, read);
             });
         }
@@ -184,14 +170,14 @@ namespace SolarStationMonitor.Tests
             Open<DeviceParameterSettingForm>("DeviceParameterSetting", screen =>
             {
                 Choose(screen, Station);
-                Func<string, TextBox> box = name => Find<TextBox>(screen, name);
+                Func<string, TextBox> box = name => Ui.Find<TextBox>(screen, name);
                 string[] common = { "batUpperTempLimitCurrentTextBox", "batLowerTempLimitCurrentTextBox",
                     "devUpperTempLimitCurrentTextBox", "devRecoveryTempCurrentTextBox", "backLightCurrentTextBox" };
                 string[] lithium = { "ChargingLimitTemperatureTextBox", "DischargingLimitTemperatureTextBox" };
                 Func<string[], string[]> shown = names => names.Select(n => box(n).Text).ToArray();
                 Action<string[], string[]> type = (names, values) => { for (int i = 0; i < names.Length; i++) box(names[i]).Text = values[i]; };
 
-                Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "readDeviceButton", messages));
                 string[] before = shown(common);
                 Assert.Equal(new[] { "65.00", "-40.00", "85.00", "75.00", "60" }, before);
                 string[] beforeLi = shown(lithium);
@@ -200,23 +186,23 @@ namespace SolarStationMonitor.Tests
                 // Each Write looks only at its own boxes: the others are left empty.
                 type(lithium, new string[2]);
                 type(common, new[] { "70", "-10.5", "90", "70", "120" });
-                Assert.Equal(Succeeded, Click(screen, "updateDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "updateDeviceButton", messages));
                 box("ControllerPasswordTextBox").Text = "5678";
-                Assert.Equal(Succeeded, Click(screen, "updateLiDeviceButton2"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "updateLiDeviceButton2", messages));
                 box("ControllerPasswordTextBox").Text = "";
                 type(lithium, new[] { "5", "-20" });
-                Assert.Equal(Succeeded, Click(screen, "updateLiDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "updateLiDeviceButton", messages));
                 type(common.Concat(lithium).ToArray(), new string[7]);
                 box("ControllerPasswordTextBox").Text = "";
-                Click(screen, "readDeviceButton");
+                Ui.Click(screen, "readDeviceButton", messages);
                 string[] after = shown(common.Concat(lithium).Concat(new[] { "ControllerPasswordTextBox" }).ToArray());
 
                 type(lithium, beforeLi);
-                Assert.Equal(Succeeded, Click(screen, "updateLiDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "updateLiDeviceButton", messages));
                 box("ControllerPasswordTextBox").Text = "1234";
-                Click(screen, "updateLiDeviceButton2");
+                Ui.Click(screen, "updateLiDeviceButton2", messages);
                 type(common, before);
-                Assert.Equal(Succeeded, Click(screen, "updateDeviceButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "updateDeviceButton", messages));
 
                 Assert.Equal(new[] { "70.00", "-10.50", "90.00", "70.00", "120", "5.00", "-20.00", "5678" }, after);
             });
@@ -247,19 +233,19 @@ namespace SolarStationMonitor.Tests
             {
                 Open<RealTimeClockForm>("RealTimeClock", screen =>
                 {
-                    ComboBox stations = Find<ComboBox>(screen, "stationNameComboBox");
+                    ComboBox stations = Ui.Find<ComboBox>(screen, "stationNameComboBox");
                     Choose(screen, "DeviceScreenNoPort");
-                    Assert.Contains(Ui.Port + "-missing", Click(screen, "readDeviceButton"));
+                    Assert.Contains(Ui.Port + "-missing", Ui.Click(screen, "readDeviceButton", messages));
                     Assert.True(stations.Enabled);
 
                     Choose(screen, "DeviceScreenSilent");
                     screen.controllerTimeTextBox.Text = "x";
-                    Assert.Equal(MultiLanguageBunble.GetString("OperationFailed"), Click(screen, "readDeviceButton"));
+                    Assert.Equal(MultiLanguageBunble.GetString("OperationFailed"), Ui.Click(screen, "readDeviceButton", messages));
                     Assert.Equal("", screen.controllerTimeTextBox.Text);
                     Assert.True(stations.Enabled);
 
                     Choose(screen, Station);
-                    Assert.Equal(Succeeded, Click(screen, "readDeviceButton"));
+                    Assert.Equal(Succeeded, Ui.Click(screen, "readDeviceButton", messages));
                     Assert.NotEqual("", screen.controllerTimeTextBox.Text);
                 });
             }

@@ -85,7 +85,7 @@ namespace SolarStationMonitor.Tests
             jobs[typeof(T)] = screen =>
             {
                 opened = true;
-                Find<ComboBox>(screen, "stationNameComboBox").SelectedItem = Station;
+                Ui.Find<ComboBox>(screen, "stationNameComboBox").SelectedItem = Station;
                 job((T)screen);
             };
             if (jobs.Count > 1)
@@ -119,20 +119,6 @@ namespace SolarStationMonitor.Tests
                 dialog.Close();
         }
 
-        private static TC Find<TC>(Form screen, string name) where TC : Control
-        {
-            return (TC)screen.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>Clicks and waits for the message box that ends the operation; returns its text.</summary>
-        private string Click(Form screen, string button)
-        {
-            int count = messages.Count;
-            Find<Button>(screen, button).PerformClick();
-            Ui.WaitFor(() => messages.Count > count);
-            return messages.Last();
-        }
-
         private static string Text(params string[] keys)
         {
             return string.Concat(keys.Select(MultiLanguageBunble.GetString));
@@ -145,33 +131,33 @@ namespace SolarStationMonitor.Tests
         {
             Open<LoadConfigurationForm>("GeneralLoadConfiguration", screen =>
             {
-                TextBox onVolt = Find<TextBox>(screen, "turnOnVoltTextBox");
-                RadioButton lightAndTiming = Find<RadioButton>(screen, "lightAndTimingRadioButton");
-                Assert.Equal(Succeeded, Click(screen, "readControllerButton"));
+                TextBox onVolt = Ui.Find<TextBox>(screen, "turnOnVoltTextBox");
+                RadioButton lightAndTiming = Ui.Find<RadioButton>(screen, "lightAndTimingRadioButton");
+                Assert.Equal(Succeeded, Ui.Click(screen, "readControllerButton", messages));
                 Assert.True(lightAndTiming.Checked);
-                Assert.Equal(new[] { "5.00", "10", "04:00", "12" }, new[] { onVolt.Text, Find<TextBox>(screen, "turnOnDelayTextBox").Text,
-                    Find<DateTimePicker>(screen, "turnOnPeriod1DateTimePicker").Text, Find<DateTimePicker>(screen, "nightHourDateTimePicker").Text });
+                Assert.Equal(new[] { "5.00", "10", "04:00", "12" }, new[] { onVolt.Text, Ui.Find<TextBox>(screen, "turnOnDelayTextBox").Text,
+                    Ui.Find<DateTimePicker>(screen, "turnOnPeriod1DateTimePicker").Text, Ui.Find<DateTimePicker>(screen, "nightHourDateTimePicker").Text });
 
                 onVolt.Text = "";
-                Assert.Equal(Text("NullInput"), Click(screen, "writeControllerButton"));
+                Assert.Equal(Text("NullInput"), Ui.Click(screen, "writeControllerButton", messages));
                 onVolt.Text = "120";
-                Assert.Equal(Text("TurnOnV", "NotInRange"), Click(screen, "writeControllerButton"));
+                Assert.Equal(Text("TurnOnV", "NotInRange"), Ui.Click(screen, "writeControllerButton", messages));
 
                 onVolt.Text = "7.5";
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 onVolt.Text = "";
-                Click(screen, "readControllerButton");
+                Ui.Click(screen, "readControllerButton", messages);
                 Assert.Equal("7.50", onVolt.Text);
 
-                Assert.Equal(Text("ExportDataSuccessfully"), Click(screen, "exportSettingsButton"));
+                Assert.Equal(Text("ExportDataSuccessfully"), Ui.Click(screen, "exportSettingsButton", messages));
                 onVolt.Text = "1";
-                Find<RadioButton>(screen, "timingRadioButton").Checked = true;
-                Assert.Equal(Text("ImportSettingSuccessfully"), Click(screen, "importSettingsButton"));
+                Ui.Find<RadioButton>(screen, "timingRadioButton").Checked = true;
+                Assert.Equal(Text("ImportSettingSuccessfully"), Ui.Click(screen, "importSettingsButton", messages));
                 Assert.True(lightAndTiming.Checked);
                 Assert.Equal("7.50", onVolt.Text);
 
                 onVolt.Text = "5.00";
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
             });
         }
 
@@ -180,38 +166,38 @@ namespace SolarStationMonitor.Tests
         {
             Open<LedLoadConfigurationForm>("LEDLoadConfig", screen =>
             {
-                RadioButton mode2 = Find<RadioButton>(screen, "mode2RadioButton");
-                CheckBox doubleTiming = Find<CheckBox>(screen, "doubleTimingCheckBox");
-                TextBox ledCurrent = Find<TextBox>(screen, "ledRatedCurTextBox");
-                Assert.Equal(Succeeded, Click(screen, "readControllerButton"));
+                RadioButton mode2 = Ui.Find<RadioButton>(screen, "mode2RadioButton");
+                CheckBox doubleTiming = Ui.Find<CheckBox>(screen, "doubleTimingCheckBox");
+                TextBox ledCurrent = Ui.Find<TextBox>(screen, "ledRatedCurTextBox");
+                Assert.Equal(Succeeded, Ui.Click(screen, "readControllerButton", messages));
                 Assert.True(mode2.Checked);
-                Assert.Equal(new[] { "1.5", "1.5", "70" }, new[] { ledCurrent.Text, Find<TextBox>(screen, "ratedCurrentTextBox").Text,
-                    Find<NumericUpDown>(screen, "mode2Period2NumericUpDown").Text });
+                Assert.Equal(new[] { "1.5", "1.5", "70" }, new[] { ledCurrent.Text, Ui.Find<TextBox>(screen, "ratedCurrentTextBox").Text,
+                    Ui.Find<NumericUpDown>(screen, "mode2Period2NumericUpDown").Text });
 
                 ledCurrent.Text = "2";
-                Assert.Equal(Text("ledRatedCur", "MustSmaller", "RatedOutputCur"), Click(screen, "writeControllerButton"));
+                Assert.Equal(Text("ledRatedCur", "MustSmaller", "RatedOutputCur"), Ui.Click(screen, "writeControllerButton", messages));
                 ledCurrent.Text = "1.5";
 
-                Find<RadioButton>(screen, "timingRadioButton").Checked = true;
+                Ui.Find<RadioButton>(screen, "timingRadioButton").Checked = true;
                 doubleTiming.Checked = true;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 mode2.Checked = true;
-                Click(screen, "readControllerButton");
-                Assert.True(Find<RadioButton>(screen, "timingRadioButton").Checked && doubleTiming.Checked);
+                Ui.Click(screen, "readControllerButton", messages);
+                Assert.True(Ui.Find<RadioButton>(screen, "timingRadioButton").Checked && doubleTiming.Checked);
 
                 doubleTiming.Checked = false;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 doubleTiming.Checked = true;
-                Click(screen, "readControllerButton");
+                Ui.Click(screen, "readControllerButton", messages);
                 Assert.False(doubleTiming.Checked);
 
                 mode2.Checked = true;
-                Assert.Equal(Text("ExportDataSuccessfully"), Click(screen, "exportSettingsButton"));
-                Find<RadioButton>(screen, "lightControlRadioButton").Checked = true;
-                Assert.Equal(Text("ImportSettingSuccessfully"), Click(screen, "importSettingsButton"));
+                Assert.Equal(Text("ExportDataSuccessfully"), Ui.Click(screen, "exportSettingsButton", messages));
+                Ui.Find<RadioButton>(screen, "lightControlRadioButton").Checked = true;
+                Assert.Equal(Text("ImportSettingSuccessfully"), Ui.Click(screen, "importSettingsButton", messages));
                 Assert.True(mode2.Checked);
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
-                Click(screen, "readControllerButton");
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
+                Ui.Click(screen, "readControllerButton", messages);
                 Assert.True(mode2.Checked);
             });
         }
@@ -219,29 +205,29 @@ namespace SolarStationMonitor.Tests
         /// <summary>Reads the IRD block, refuses bad delays, writes one and puts the old one back.</summary>
         private void IrdParameters(Form ledScreen)
         {
-            Run<IrdParameterForm>(() => Find<Button>(ledScreen, "IrdButton").PerformClick(), screen =>
+            Run<IrdParameterForm>(() => Ui.Find<Button>(ledScreen, "IrdButton").PerformClick(), screen =>
             {
-                TextBox delay = Find<TextBox>(screen, "IrdDelayTextBox");
-                NumericUpDown period2 = Find<NumericUpDown>(screen, "IrdPeriod2NumericUpDown");
-                Assert.Equal(Succeeded, Click(screen, "readControllerButton"));
-                Assert.Equal(new[] { "30", "100", "80" }, new[] { delay.Text, Find<NumericUpDown>(screen, "IrdPeriod1NumericUpDown").Text, period2.Text });
+                TextBox delay = Ui.Find<TextBox>(screen, "IrdDelayTextBox");
+                NumericUpDown period2 = Ui.Find<NumericUpDown>(screen, "IrdPeriod2NumericUpDown");
+                Assert.Equal(Succeeded, Ui.Click(screen, "readControllerButton", messages));
+                Assert.Equal(new[] { "30", "100", "80" }, new[] { delay.Text, Ui.Find<NumericUpDown>(screen, "IrdPeriod1NumericUpDown").Text, period2.Text });
 
                 delay.Text = "";
-                Assert.Equal(Text("NullInput"), Click(screen, "writeControllerButton"));
+                Assert.Equal(Text("NullInput"), Ui.Click(screen, "writeControllerButton", messages));
                 delay.Text = "1000";
-                Assert.Equal(Text("TurnOnDelay", "NotInRange"), Click(screen, "writeControllerButton"));
+                Assert.Equal(Text("TurnOnDelay", "NotInRange"), Ui.Click(screen, "writeControllerButton", messages));
 
                 delay.Text = "45";
                 period2.Value = 75;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 delay.Text = "";
                 period2.Value = 0;
-                Click(screen, "readControllerButton");
+                Ui.Click(screen, "readControllerButton", messages);
                 Assert.Equal(new[] { "45", "75" }, new[] { delay.Text, period2.Text });
 
                 delay.Text = "30";
                 period2.Value = 80;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
             });
         }
 
@@ -250,26 +236,26 @@ namespace SolarStationMonitor.Tests
         {
             Open<LedLoadConfigurationForm2>("LEDLoadConfig2", screen =>
             {
-                RadioButton mode2 = Find<RadioButton>(screen, "mode2RadioButton");
-                RadioButton midNight = Find<RadioButton>(screen, "MidNightRadioButton");
-                Assert.Equal(Succeeded, Click(screen, "readControllerButton"));
+                RadioButton mode2 = Ui.Find<RadioButton>(screen, "mode2RadioButton");
+                RadioButton midNight = Ui.Find<RadioButton>(screen, "MidNightRadioButton");
+                Assert.Equal(Succeeded, Ui.Click(screen, "readControllerButton", messages));
                 Assert.True(mode2.Checked);
-                Assert.Equal(new[] { "1", "05:00:00", "30" }, new[] { Find<TextBox>(screen, "ledRatedCurTextBox2").Text,
-                    Find<DateTimePicker>(screen, "turnOnTime6DateTimePicker").Text, Find<NumericUpDown>(screen, "mode2Period6NumericUpDown").Text });
+                Assert.Equal(new[] { "1", "05:00:00", "30" }, new[] { Ui.Find<TextBox>(screen, "ledRatedCurTextBox2").Text,
+                    Ui.Find<DateTimePicker>(screen, "turnOnTime6DateTimePicker").Text, Ui.Find<NumericUpDown>(screen, "mode2Period6NumericUpDown").Text });
 
                 midNight.Checked = true;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 mode2.Checked = true;
-                Click(screen, "readControllerButton");
+                Ui.Click(screen, "readControllerButton", messages);
                 Assert.True(midNight.Checked);
 
-                Assert.Equal(Text("ExportDataSuccessfully"), Click(screen, "exportSettingsButton"));
+                Assert.Equal(Text("ExportDataSuccessfully"), Ui.Click(screen, "exportSettingsButton", messages));
                 mode2.Checked = true;
-                Assert.Equal(Text("ImportSettingSuccessfully"), Click(screen, "importSettingsButton"));
+                Assert.Equal(Text("ImportSettingSuccessfully"), Ui.Click(screen, "importSettingsButton", messages));
                 Assert.True(midNight.Checked);
 
                 mode2.Checked = true;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 IrdParameters(screen);
             });
         }
@@ -279,27 +265,27 @@ namespace SolarStationMonitor.Tests
         {
             Open<LEDConfigurationForm3>("LEDLoadConfig3", screen =>
             {
-                TextBox delay = Find<TextBox>(screen, "IrdDelayTextBox");
-                NumericUpDown period1 = Find<NumericUpDown>(screen, "IrdPeriod1NumericUpDown");
-                Assert.Equal(Succeeded, Click(screen, "readControllerButton"));
-                Assert.Equal(new[] { "30", "100", "40" }, new[] { delay.Text, period1.Text, Find<NumericUpDown>(screen, "IrdPeriod5NumericUpDown").Text });
+                TextBox delay = Ui.Find<TextBox>(screen, "IrdDelayTextBox");
+                NumericUpDown period1 = Ui.Find<NumericUpDown>(screen, "IrdPeriod1NumericUpDown");
+                Assert.Equal(Succeeded, Ui.Click(screen, "readControllerButton", messages));
+                Assert.Equal(new[] { "30", "100", "40" }, new[] { delay.Text, period1.Text, Ui.Find<NumericUpDown>(screen, "IrdPeriod5NumericUpDown").Text });
 
                 delay.Text = "40";
                 period1.Value = 90;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 delay.Text = "";
-                Click(screen, "readControllerButton");
+                Ui.Click(screen, "readControllerButton", messages);
                 Assert.Equal(new[] { "40", "90" }, new[] { delay.Text, period1.Text });
 
-                Assert.Equal(Text("ExportDataSuccessfully"), Click(screen, "exportSettingsButton"));
+                Assert.Equal(Text("ExportDataSuccessfully"), Ui.Click(screen, "exportSettingsButton", messages));
                 delay.Text = "50";
                 period1.Value = 100;
-                Assert.Equal(Text("ImportSettingSuccessfully"), Click(screen, "importSettingsButton"));
+                Assert.Equal(Text("ImportSettingSuccessfully"), Ui.Click(screen, "importSettingsButton", messages));
                 Assert.Equal(new[] { "40", "90" }, new[] { delay.Text, period1.Text });
 
                 delay.Text = "30";
                 period1.Value = 100;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
             });
         }
 
@@ -308,22 +294,22 @@ namespace SolarStationMonitor.Tests
         {
             Open<LEDConfigurationForm4>("LEDLoadConfig4", screen =>
             {
-                NumericUpDown delays = Find<NumericUpDown>(screen, "turnOnOffDelaysNumericUpDown");
-                Assert.Equal(Succeeded, Click(screen, "readControllerButton"));
+                NumericUpDown delays = Ui.Find<NumericUpDown>(screen, "turnOnOffDelaysNumericUpDown");
+                Assert.Equal(Succeeded, Ui.Click(screen, "readControllerButton", messages));
                 Assert.Equal(5, delays.Value);
 
                 delays.Value = 20;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
                 delays.Value = 0;
-                Click(screen, "readControllerButton");
+                Ui.Click(screen, "readControllerButton", messages);
                 Assert.Equal(20, delays.Value);
 
                 delays.Value = 5;
-                Assert.Equal(Succeeded, Click(screen, "writeControllerButton"));
-                Run<IrdParameterForm>(() => Find<Button>(screen, "IrdButton").PerformClick(), ird =>
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
+                Run<IrdParameterForm>(() => Ui.Find<Button>(screen, "IrdButton").PerformClick(), ird =>
                 {
-                    Assert.Equal(Succeeded, Click(ird, "readControllerButton"));
-                    Assert.Equal("30", Find<TextBox>(ird, "IrdDelayTextBox").Text);
+                    Assert.Equal(Succeeded, Ui.Click(ird, "readControllerButton", messages));
+                    Assert.Equal("30", Ui.Find<TextBox>(ird, "IrdDelayTextBox").Text);
                 });
             });
         }

@@ -129,6 +129,23 @@ namespace SolarStationMonitor.Tests
             return WithDialogs(action, form => form.Close());
         }
 
+        public static TC Find<TC>(Control screen, string name) where TC : Control
+        {
+            return (TC)screen.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Clicks and waits for the message box that ends the operation (the caller's dialog
+        /// handler notes each one in messages); returns its text.
+        /// </summary>
+        public static string Click(Control screen, string button, List<string> messages)
+        {
+            int count = messages.Count;
+            Find<Button>(screen, button).PerformClick();
+            WaitFor(() => messages.Count > count);
+            return messages.Last();
+        }
+
         public static IEnumerable<T> All<T>(Control parent) where T : Control
         {
             foreach (Control child in parent.Controls)
