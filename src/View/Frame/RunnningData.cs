@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using SolarStationMonitor.Model.Protocols;
-using Modbus.Data;
 namespace SolarStationMonitor.View.Frame
 {
     /// <summary>
