@@ -86,8 +86,8 @@ namespace SolarStationMonitor
 
         /// <summary>
         /// 控制器的负载控制模式（0x903D）换成程序的模式：0手动（subModes[1]，即0x906A：0关、1开），
-        /// 1光控→2，2光控+时控→3，3定时→4+subModes[0]（0x9069：0单定时、1双定时），4→6，5→7。
-        /// 其他值为-1。
+        /// 1光控→2，2光控+时控→3，3定时→4单定时或5双定时（subModes[0]，即0x9069，为工作时段数减1：
+        /// 0为单定时，更多时段为双定时），4→6，5→7。其他值为-1。
         /// </summary>
         public static int UshortsToLoadControlMode(ushort controlMode, ushort[] subModes)
         {
@@ -100,7 +100,7 @@ namespace SolarStationMonitor
                 case 2:
                     return 3;
                 case 3:
-                    return 4 + subModes[0];
+                    return subModes[0] == 0 ? 4 : 5;
                 case 4:
                     return 6;
                 case 5:

@@ -261,6 +261,63 @@ namespace SolarStationMonitor.Tests
         }
 
         [Fact]
+        public void LedLoadConfiguration2KeepsTimingWithFourWorkPeriods()
+        {
+            Open<LedLoadConfigurationForm2>("LEDLoadConfig2", screen =>
+            {
+                RadioButton timing = Ui.Find<RadioButton>(screen, "timingRadioButton");
+                RadioButton mode2 = Ui.Find<RadioButton>(screen, "mode2RadioButton");
+                TextBox periods = Ui.Find<TextBox>(screen, "ledRatedCurTextBox2");
+                DateTimePicker turnOn3 = Ui.Find<DateTimePicker>(screen, "turnOnTime3DateTimePicker");
+                Ui.Click(screen, "readControllerButton", messages);
+                timing.Checked = true;
+                periods.Text = "4";
+                turnOn3.Value = new DateTime(2000, 1, 1, 21, 15, 0);
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
+                Assert.Equal(new ushort[] { 3 }, OnDevice(master => master.ReadDeviceHoldingRegister(0x903D, 1)));
+
+                mode2.Checked = true;
+                periods.Text = "";
+                turnOn3.Value = new DateTime(2000, 1, 1, 6, 0, 0);
+                Ui.Click(screen, "readControllerButton", messages);
+                Assert.True(timing.Checked);
+                Assert.Equal(new[] { "4", "21:15:00" }, new[] { periods.Text, turnOn3.Text });
+
+                mode2.Checked = true;
+                periods.Text = "1";
+                Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
+            });
+        }
+
+        /// <summary>
+        /// Exports with a mode 2 time on the hidden mode 2 panel, changes it and imports the file.
+        /// </summary>
+        private void ExportsAndImportsAHiddenTime<T>(string tag) where T : Form
+        {
+            jobs.Clear();
+            File.Delete(file);
+            Open<T>(tag, screen =>
+            {
+                DateTimePicker period1 = Ui.Find<DateTimePicker>(screen, "mode2Period1DateTimePicker");
+                Assert.False(period1.Parent.Visible);
+                period1.Value = new DateTime(2000, 1, 1, 18, 30, 0);
+                Assert.Equal(Text("ExportDataSuccessfully"), Ui.Click(screen, "exportSettingsButton", messages));
+                Assert.Contains("Mode2P1: 18:30", File.ReadAllLines(file));
+                period1.Value = new DateTime(2000, 1, 1, 6, 0, 0);
+                Assert.Equal(Text("ImportSettingSuccessfully"), Ui.Click(screen, "importSettingsButton", messages));
+                Assert.Equal(new TimeSpan(18, 30, 0), period1.Value.TimeOfDay);
+            });
+        }
+
+        [Fact]
+        public void LedLoadConfigurations2To4ExportAndImportTimesOfHiddenPanels()
+        {
+            ExportsAndImportsAHiddenTime<LedLoadConfigurationForm2>("LEDLoadConfig2");
+            ExportsAndImportsAHiddenTime<LEDConfigurationForm3>("LEDLoadConfig3");
+            ExportsAndImportsAHiddenTime<LEDConfigurationForm4>("LEDLoadConfig4");
+        }
+
+        [Fact]
         public void LedLoadConfiguration3WritesExportsAndImportsTheInductionSettings()
         {
             Open<LEDConfigurationForm3>("LEDLoadConfig3", screen =>

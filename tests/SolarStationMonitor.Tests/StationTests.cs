@@ -310,6 +310,8 @@ namespace SolarStationMonitor.Tests
 
                 form = Restart(form);
                 Assert.Equal("District 2", StationInfoManager.Default[name].StationBasicInfo.GetDisplayArray()[2]);
+                // The installation time is on a tab page the form does not open on.
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(StationInfoManager.Default[name].StationBasicInfo.GetDisplayArray()[7]));
                 Assert.Equal("Supplier 2", StationInfoManager.Default[name].ControllerInfo.GetDisplayArray()[4]);
                 Assert.NotNull(StationNode(form, name));
             }

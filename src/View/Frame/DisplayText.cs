@@ -19,5 +19,23 @@ namespace SolarStationMonitor.View.Frame
             else
                 control.Text = text;
         }
+
+        /// <summary>
+        /// Creates the handle of every DateTimePicker in the control. Mono's picker gives "" as its
+        /// Text until its handle is created (a picker on a hidden panel or on a tab page not yet
+        /// shown), where .NET gives the formatted value; the screens read that Text to export,
+        /// write and save.
+        /// </summary>
+        public static void CreatePickerHandles(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is DateTimePicker)
+                {
+                    IntPtr handle = control.Handle;
+                }
+                CreatePickerHandles(control);
+            }
+        }
     }
 }

@@ -360,6 +360,7 @@ namespace SolarStationMonitor.View.Frame
             }
 
             InitializeComponent();
+            DisplayText.CreatePickerHandles(this);
             RegisterControls();
             // SetControlText walks the array built by RegisterControls, so that call must come
             // first.

@@ -388,6 +388,7 @@ namespace SolarStationMonitor.View.Frame
             // RegisterControls needs the designer controls, and SetControlText needs the controls
             // array and each Tag, so these three calls must keep this order.
             InitializeComponent();
+            DisplayText.CreatePickerHandles(this);
             RegisterControls();
             SetControlText();
 
@@ -456,7 +457,7 @@ namespace SolarStationMonitor.View.Frame
                                //额定参数2
                                ratedParaConfigGroupBox2,
                                ledRatedCurrentLabel2,
-                               MidNightRadioButton, this
+                               MidNightRadioButton, IrdButton, this
                            };
         }
 

@@ -1827,6 +1827,7 @@ namespace SolarStationMonitor.View.Frame
                 this.pauseMonitor = true;
             }
             this.InitializeComponent();
+            DisplayText.CreatePickerHandles(this);
             this.RegisterControls();
             this.SetControlText();
             // Checking a radio button fires RadioButtonCheckChangedEvent, which sets the starting

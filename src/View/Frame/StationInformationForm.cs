@@ -140,6 +140,7 @@ namespace SolarStationMonitor.View.Frame
             // form.
             MultilanguageObserver.AddObserver(this);
             this.InitializeComponent();
+            DisplayText.CreatePickerHandles(this);
             this.RegisterControls();
             this.SetControlText();
             // Views are created after the controls exist, since they wrap the designer-built
