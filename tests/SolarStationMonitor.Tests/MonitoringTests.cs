@@ -1,13 +1,16 @@
 using System;
 using System.Data.Common;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SolarStationMonitor.Controller;
 using SolarStationMonitor.Model;
+using SolarStationMonitor.Model.Data.ModbusDatas;
 using SolarStationMonitor.Model.Data.SettingsDatas;
 using SolarStationMonitor.Model.GlobalManager;
 using SolarStationMonitor.View.Frame;
@@ -51,6 +54,7 @@ namespace SolarStationMonitor.Tests
                     new SqlAndManagerController().RequestRemoveStation(name);
             }
             settings.SetRecordSettings(saved.GlobalMonitorePeriod, saved.RealtimeMonitorPeriod, saved.LastUser);
+            settings.SetSynchronization(saved.SynchronizeTime, saved.DoSychronization);
         }
 
         /// <summary>Adds the station from the Add Station screen; its message box is closed.</summary>
@@ -249,6 +253,86 @@ namespace SolarStationMonitor.Tests
             Assert.Equal(new[] { 1, 1 }, new[] { pages[0], pages[2] });
             Assert.True(pages[1] > 1 && pages[3] >= pages[1]);
             Assert.True(dark[1] > dark[0] && dark[3] > dark[1]);
+        }
+
+        /// <summary>
+        /// Runs the request on station A's port queue and waits for it, the UI running meanwhile
+        /// (the port's worker reports to the windows).
+        /// </summary>
+        private void OnStationA(Action<IStationDataModel> request)
+        {
+            IStationDataModel station = StationDataManager.Default[stationA];
+            bool done = false;
+            station.Processor.Add(() =>
+            {
+                try { request(station); }
+                finally { done = true; }
+            });
+            Ui.WaitFor(() => done);
+        }
+
+        [Fact]
+        public void MonitoringSetsTheClocksWhenItStartsOnlyWithTimeSynchronisationOn()
+        {
+            foreach (bool synchronize in new[] { false, true })
+            {
+                OnStationA(station => station.WriteDeviceDateTime(new DateTime(2001, 2, 3, 4, 5, 6)));
+                Ui.WithDialogs(Ui.MenuItem(form, "SystemConfiguration").PerformClick, dialog =>
+                {
+                    if (dialog is SystemConfigurationForm)
+                    {
+                        ((CheckBox)dialog.Controls.Find("timeSynchronizeCheckBox", true)[0]).Checked = synchronize;
+                        ((Button)dialog.Controls.Find("timeSyncSetUpButton", true)[0]).PerformClick();
+                    }
+                    if (!dialog.IsDisposed)
+                        dialog.Close();
+                });
+                StartMonitoring();
+                DateTime clock = DateTime.MinValue;
+                OnStationA(station =>
+                {
+                    station.ReadDeviceDateTime();
+                    clock = ((DeviceDateTimeData)station.DeviceDateTime).DateTime;
+                });
+                Ui.ToolButton(form, "Stop").PerformClick();
+                Assert.Equal(synchronize ? DateTime.Today : new DateTime(2001, 2, 3), clock.Date);
+            }
+        }
+
+        /// <summary>The print jobs that the default queue has had, done or not.</summary>
+        private static int PrintJobs()
+        {
+            ProcessStartInfo start = new ProcessStartInfo("lpstat", "-W all -o") { RedirectStandardOutput = true, UseShellExecute = false };
+            using (Process lpstat = Process.Start(start))
+            {
+                string jobs = lpstat.StandardOutput.ReadToEnd();
+                lpstat.WaitForExit();
+                return jobs.Split('\n').Count(line => line.Trim() != "");
+            }
+        }
+
+        [Fact]
+        public void TwoPreviewsShowPagesAndPrintAfterThemReachesThePrinter()
+        {
+            FieldInfo pages = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; i < 2; i++)
+            {
+                Ui.WithDialogs(Ui.MenuItem(form, "PrintPreviewShortCut").PerformClick, dialog =>
+                {
+                    PrintPreviewControl preview = ((PrintPreviewDialog)dialog).PrintPreviewControl;
+                    Ui.WaitFor(() => pages.GetValue(preview) != null && ((Array)pages.GetValue(preview)).Length > 0);
+                    dialog.Close();
+                });
+            }
+            int jobs = PrintJobs();
+            Ui.WithDialogs(Ui.MenuItem(form, "PrintSetup").PerformClick, dialog =>
+            {
+                if (dialog is formPageSetting)
+                    ((Button)dialog.Controls.Find("printButton", true)[0]).PerformClick();
+                if (!dialog.IsDisposed)
+                    dialog.Close();
+            });
+            Ui.WaitFor(() => PrintJobs() > jobs);
         }
     }
 }

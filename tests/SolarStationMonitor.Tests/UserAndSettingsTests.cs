@@ -119,6 +119,11 @@ namespace SolarStationMonitor.Tests
             Assert.Equal(new[] { "℉", "5", "True" }, shown);
             Assert.Equal("25", new Controller.UserAndSettingController().GetTemperature("25"));
             form.Close();
+
+            form = Ui.Start();
+            LogIn(form, "111111");
+            Assert.Equal(new[] { "℃", "10", "False" }, Configure(form, "℃", "10", false));
+            form.Close();
         }
 
         /// <summary>Sets the unit and the synchronisation; returns what the form showed first.</summary>
@@ -133,7 +138,7 @@ namespace SolarStationMonitor.Tests
                     ComboBox daysBox = (ComboBox)dialog.Controls.Find("timeSynchronizeComboBox", true)[0];
                     CheckBox syncBox = (CheckBox)dialog.Controls.Find("timeSynchronizeCheckBox", true)[0];
                     before = new[] { unitBox.Text, daysBox.Text, syncBox.Checked.ToString() };
-                    unitBox.Text = unit;
+                    unitBox.SelectedItem = unit;
                     ((Button)dialog.Controls.Find("tempUnitSetUpButton", true)[0]).PerformClick();
                     daysBox.Text = days;
                     syncBox.Checked = synchronize;

@@ -118,7 +118,8 @@ namespace SolarStationMonitor.View.Frame
 
             this.timeSynchronizeCheckBox.Checked = swData.DoSychronization;
             this.timeSynchronizeComboBox.Text = swData.SynchronizeTime.ToString();
-            this.temperatureUnitComboBox.Text = swData.TemperatureUnit;
+            // Chosen by item: under Mono, setting the Text selects "℃" for "℉" too.
+            this.temperatureUnitComboBox.SelectedItem = swData.TemperatureUnit;
         }
         #endregion
 
@@ -179,6 +180,7 @@ namespace SolarStationMonitor.View.Frame
             // 
             // temperatureUnitComboBox
             // 
+            this.temperatureUnitComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.temperatureUnitComboBox.FormattingEnabled = true;
             this.temperatureUnitComboBox.Items.AddRange(new object[] {
             "℃",

@@ -33,6 +33,13 @@ namespace SolarStationMonitor.View.UserControls
         private readonly HashSet<string> pending = new HashSet<string>();
         private string temperatureUnit = "℃";
         /// <summary>
+        /// Time synchronisation (software settings): while monitoring runs, the PC's time is written
+        /// to each station's clock when monitoring starts and again every synchronizeDays days.
+        /// </summary>
+        private bool synchronize;
+        private int synchronizeDays = 10;
+        private DateTime lastSynchronized;
+        /// <summary>
         /// The Access file beside the executable; each station's table is named port + station
         /// name + controller ID (StationInformationForm creates it).
         /// </summary>
@@ -146,15 +153,21 @@ namespace SolarStationMonitor.View.UserControls
 
         #region 监控
         /// <summary>
-        /// Queues one reading on the processor of each station that allows communication.
+        /// Queues one reading on the processor of each station that allows communication, after
+        /// the clock's synchronisation when it is due.
         /// </summary>
         private void MonitorStations()
         {
+            bool synchronizing = synchronize && DateTime.Now >= lastSynchronized.AddDays(synchronizeDays);
+            if (synchronizing)
+                lastSynchronized = DateTime.Now;
             foreach (string[] name in manager.ModbusController.RequestGetDisplayStations())
             {
                 IStationDataModel station = StationDataManager.Default[name[0]];
                 if (station == null)
                     continue;
+                if (synchronizing)
+                    station.Processor.Add(() => station.WriteDeviceDateTime(DateTime.Now));
                 lock (pending)
                 {
                     if (!pending.Add(station.StationName))
@@ -252,6 +265,8 @@ namespace SolarStationMonitor.View.UserControls
                 SoftwareSettingData settings = data as SoftwareSettingData;
                 monitorTimer.Interval = Math.Max(1, settings.RealtimeMonitorPeriod) * 1000;
                 temperatureUnit = settings.TemperatureUnit;
+                synchronize = settings.DoSychronization;
+                synchronizeDays = settings.SynchronizeTime;
                 SetReadingNames();
             }
         }
@@ -266,6 +281,7 @@ namespace SolarStationMonitor.View.UserControls
                 case "Start":
                     lock (pending)
                         pending.Clear();
+                    lastSynchronized = DateTime.MinValue;
                     MonitorStations();
                     monitorTimer.Start();
                     break;

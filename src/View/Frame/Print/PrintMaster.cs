@@ -56,8 +56,13 @@ namespace SolarStationMonitor.View.Frame.Print
             HeaderFooter = (string[])form.HeaderandFooter.Clone();
         }
 
+        /// <summary>
+        /// Each path sets its own print controller: Mono's preview leaves its controller on the
+        /// document, after which a later preview is blank and Print sends nothing.
+        /// </summary>
         public void ShowPrintPreview()
         {
+            printDocument.PrintController = new PreviewPrintController();
             using (PrintPreviewDialog dialog = new PrintPreviewDialog())
             {
                 dialog.Document = printDocument;
@@ -67,6 +72,7 @@ namespace SolarStationMonitor.View.Frame.Print
 
         public void StartPrint()
         {
+            printDocument.PrintController = new StandardPrintController();
             printDocument.Print();
         }
 
