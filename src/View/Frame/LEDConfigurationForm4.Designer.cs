@@ -681,6 +681,7 @@ namespace SolarStationMonitor.View.Frame
             // 
             resources.ApplyResources(this.label16, "label16");
             this.label16.Name = "label16";
+            this.label16.Tag = "TurnOnOffDelay";
             // 
             // numericUpDown1
             // 
@@ -731,6 +732,7 @@ namespace SolarStationMonitor.View.Frame
             // 
             resources.ApplyResources(this.label13, "label13");
             this.label13.Name = "label13";
+            this.label13.Tag = "TurnOnOffDelay";
             // 
             // singleTimePanel
             // 

@@ -457,7 +457,7 @@ namespace SolarStationMonitor.View.Frame
                                //额定参数2
                                ratedParaConfigGroupBox2,
                                ledRatedCurrentLabel2,
-                               MidNightRadioButton, IrdButton, this
+                               MidNightRadioButton, IrdButton, label13, label16, this
                            };
         }
 

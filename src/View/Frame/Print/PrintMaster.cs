@@ -57,12 +57,13 @@ namespace SolarStationMonitor.View.Frame.Print
         }
 
         /// <summary>
-        /// Each path sets its own print controller: Mono's preview leaves its controller on the
-        /// document, after which a later preview is blank and Print sends nothing.
+        /// Each path puts a printing controller on the document: Mono's preview leaves its preview
+        /// controller there, after which a later preview is blank and Print sends nothing, and the
+        /// preview dialog's own print button prints with the controller the document holds.
         /// </summary>
         public void ShowPrintPreview()
         {
-            printDocument.PrintController = new PreviewPrintController();
+            printDocument.PrintController = new StandardPrintController();
             using (PrintPreviewDialog dialog = new PrintPreviewDialog())
             {
                 dialog.Document = printDocument;
