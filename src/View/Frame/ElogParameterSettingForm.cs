@@ -75,6 +75,21 @@ namespace SolarStationMonitor.View.Frame
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Stops receiving updates once the form is closed, and resumes the monitor if the
+        /// constructor paused it.
+        /// </summary>
+        /// <param name="e">The <see cref="FormClosedEventArgs"/> instance containing the event data.</param>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            controller.RequestRemoveObserver(this);
+            if (pauseMonitor)
+            {
+                mediator.ColleagueChanged("StartFromPause");
+            }
+            base.OnFormClosed(e);
+        }
+
         private void InitializeComponent()
         {
             this.controllerIDLabel = new Label();
