@@ -322,6 +322,13 @@ namespace SolarStationMonitor.Tests
         {
             Open<LEDConfigurationForm3>("LEDLoadConfig3", screen =>
             {
+                // Each light-control period's time and percentage stand on the row of its caption.
+                for (int n = 1; n <= 6; n++)
+                {
+                    int row = Ui.Find<Label>(screen, "timingPeriod" + n + "Label2").Top;
+                    Assert.InRange(Ui.Find<DateTimePicker>(screen, "mode2Period" + n + "DateTimePicker").Top - row, -6, 6);
+                    Assert.InRange(Ui.Find<NumericUpDown>(screen, "mode2Period" + n + "NumericUpDown").Top - row, -6, 6);
+                }
                 TextBox delay = Ui.Find<TextBox>(screen, "IrdDelayTextBox");
                 NumericUpDown period1 = Ui.Find<NumericUpDown>(screen, "IrdPeriod1NumericUpDown");
                 Assert.Equal(Succeeded, Ui.Click(screen, "readControllerButton", messages));

@@ -1716,7 +1716,7 @@ namespace SolarStationMonitor.View.Frame
             // 
             this.mode2Period5DateTimePicker.CustomFormat = "HH:mm";
             this.mode2Period5DateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.mode2Period5DateTimePicker.Location = new System.Drawing.Point(121, 70);
+            this.mode2Period5DateTimePicker.Location = new System.Drawing.Point(121, 95);
             this.mode2Period5DateTimePicker.Name = "mode2Period5DateTimePicker";
             this.mode2Period5DateTimePicker.ShowUpDown = true;
             this.mode2Period5DateTimePicker.Size = new System.Drawing.Size(82, 21);
@@ -1752,7 +1752,7 @@ namespace SolarStationMonitor.View.Frame
             0,
             0,
             0});
-            this.mode2Period5NumericUpDown.Location = new System.Drawing.Point(596, 73);
+            this.mode2Period5NumericUpDown.Location = new System.Drawing.Point(596, 98);
             this.mode2Period5NumericUpDown.Name = "mode2Period5NumericUpDown";
             this.mode2Period5NumericUpDown.ReadOnly = true;
             this.mode2Period5NumericUpDown.Size = new System.Drawing.Size(55, 21);
@@ -1763,7 +1763,7 @@ namespace SolarStationMonitor.View.Frame
             // 
             this.mode2Period4DateTimePicker.CustomFormat = "HH:mm";
             this.mode2Period4DateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.mode2Period4DateTimePicker.Location = new System.Drawing.Point(121, 46);
+            this.mode2Period4DateTimePicker.Location = new System.Drawing.Point(121, 70);
             this.mode2Period4DateTimePicker.Name = "mode2Period4DateTimePicker";
             this.mode2Period4DateTimePicker.ShowUpDown = true;
             this.mode2Period4DateTimePicker.Size = new System.Drawing.Size(82, 21);
@@ -1799,7 +1799,7 @@ namespace SolarStationMonitor.View.Frame
             0,
             0,
             0});
-            this.mode2Period4NumericUpDown.Location = new System.Drawing.Point(596, 47);
+            this.mode2Period4NumericUpDown.Location = new System.Drawing.Point(596, 73);
             this.mode2Period4NumericUpDown.Name = "mode2Period4NumericUpDown";
             this.mode2Period4NumericUpDown.ReadOnly = true;
             this.mode2Period4NumericUpDown.Size = new System.Drawing.Size(55, 21);
@@ -1810,7 +1810,7 @@ namespace SolarStationMonitor.View.Frame
             // 
             this.mode2Period3DateTimePicker.CustomFormat = "HH:mm";
             this.mode2Period3DateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.mode2Period3DateTimePicker.Location = new System.Drawing.Point(121, 118);
+            this.mode2Period3DateTimePicker.Location = new System.Drawing.Point(121, 46);
             this.mode2Period3DateTimePicker.Name = "mode2Period3DateTimePicker";
             this.mode2Period3DateTimePicker.ShowUpDown = true;
             this.mode2Period3DateTimePicker.Size = new System.Drawing.Size(82, 21);
@@ -1873,7 +1873,7 @@ namespace SolarStationMonitor.View.Frame
             0,
             0,
             0});
-            this.mode2Period3NumericUpDown.Location = new System.Drawing.Point(596, 122);
+            this.mode2Period3NumericUpDown.Location = new System.Drawing.Point(596, 47);
             this.mode2Period3NumericUpDown.Name = "mode2Period3NumericUpDown";
             this.mode2Period3NumericUpDown.ReadOnly = true;
             this.mode2Period3NumericUpDown.Size = new System.Drawing.Size(55, 21);
@@ -1905,7 +1905,7 @@ namespace SolarStationMonitor.View.Frame
             // 
             this.mode2Period6DateTimePicker.CustomFormat = "HH:mm";
             this.mode2Period6DateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.mode2Period6DateTimePicker.Location = new System.Drawing.Point(121, 95);
+            this.mode2Period6DateTimePicker.Location = new System.Drawing.Point(121, 118);
             this.mode2Period6DateTimePicker.Name = "mode2Period6DateTimePicker";
             this.mode2Period6DateTimePicker.ShowUpDown = true;
             this.mode2Period6DateTimePicker.Size = new System.Drawing.Size(82, 21);
@@ -1953,7 +1953,7 @@ namespace SolarStationMonitor.View.Frame
             0,
             0,
             0});
-            this.mode2Period6NumericUpDown.Location = new System.Drawing.Point(596, 98);
+            this.mode2Period6NumericUpDown.Location = new System.Drawing.Point(596, 122);
             this.mode2Period6NumericUpDown.Name = "mode2Period6NumericUpDown";
             this.mode2Period6NumericUpDown.ReadOnly = true;
             this.mode2Period6NumericUpDown.Size = new System.Drawing.Size(55, 21);
