@@ -241,6 +241,8 @@ namespace SolarStationMonitor.Tests
                     document = ((PrintPreviewDialog)dialog).Document;
                     dialog.Close();
                 });
+                // The 10 mm margins shown, in hundredths of an inch.
+                Assert.Equal(39, document.DefaultPageSettings.Margins.Left);
                 // The preview's document rendered again, page by page.
                 PreviewPrintController controller = new PreviewPrintController();
                 document.PrintController = controller;

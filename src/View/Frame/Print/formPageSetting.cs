@@ -149,10 +149,10 @@ namespace SolarStationMonitor.View.Frame.Print
         private void SetPage()
         {
             // The text must be a plain integer; Convert.ToInt32 throws on anything else.
-            this.PageSetting.Margins.Left = Convert.ToInt32(this.txtMarginLeft.Text.Trim());
-            this.PageSetting.Margins.Right = Convert.ToInt32(this.txtMarginRight.Text.Trim());
-            this.PageSetting.Margins.Top = Convert.ToInt32(this.txtMarginTop.Text.Trim());
-            this.PageSetting.Margins.Bottom = Convert.ToInt32(this.txtMarginBottom.Text.Trim());
+            this.PageSetting.Margins.Left = PrinterUnitConvert.Convert(Convert.ToInt32(this.txtMarginLeft.Text.Trim()) * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+            this.PageSetting.Margins.Right = PrinterUnitConvert.Convert(Convert.ToInt32(this.txtMarginRight.Text.Trim()) * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+            this.PageSetting.Margins.Top = PrinterUnitConvert.Convert(Convert.ToInt32(this.txtMarginTop.Text.Trim()) * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
+            this.PageSetting.Margins.Bottom = PrinterUnitConvert.Convert(Convert.ToInt32(this.txtMarginBottom.Text.Trim()) * 10, PrinterUnit.TenthsOfAMillimeter, PrinterUnit.Display);
             // Only the two orientation buttons exist, so anything but portrait means landscape.
             if (this.radLandscapeFalse.Checked)
             {
