@@ -24,6 +24,7 @@ namespace SolarStationMonitor.View.UserControls
         {
             MultilanguageObserver.AddObserver(this);
             InitializeComponent();
+            RegisterItems();
         }
 
         public MenuBarControl(IMediator mediator, IUserAndSettingController userController)
