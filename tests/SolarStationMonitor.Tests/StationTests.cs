@@ -352,7 +352,11 @@ namespace SolarStationMonitor.Tests
             SerialPort found = SerialPortManager.Default[Ui.Port];
             Ui.AddPortSetting();
             string name = Unique("Port");
-            MainForm form = Ui.StartAsAdministrator();
+            MainForm form = Ui.Start();
+            // Only an administrator may remove a port.
+            Assert.False(TreeItem(form, PortNode(form, Ui.Port), "RemovePort").Enabled);
+            form.Close();
+            form = Ui.StartAsAdministrator();
             try
             {
                 AddStation(form, name);

@@ -591,8 +591,9 @@ namespace SolarStationMonitor.View.UserControls
         /// </summary>
         private void SetToolStripMenuItemEnabled(bool enabled)
         {
-            // View Station and Remove Port are left enabled for users who are not administrators.
+            // View Station is left enabled for users who are not administrators.
             this.addStationToolStripMenuItem.Enabled = enabled;
+            this.removePortToolStripMenuItem.Enabled = enabled;
             this.alterStationToolStripMenuItem.Enabled = enabled;
             this.deleteStationToolStripMenuItem.Enabled = enabled;
         }
