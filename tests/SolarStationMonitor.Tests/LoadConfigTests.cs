@@ -317,18 +317,23 @@ namespace SolarStationMonitor.Tests
             ExportsAndImportsAHiddenTime<LEDConfigurationForm4>("LEDLoadConfig4");
         }
 
+        /// <summary>Each light-control period's time and percentage stand on the row of its caption.</summary>
+        private static void PeriodsStandOnTheirRows(Form screen)
+        {
+            for (int n = 1; n <= 6; n++)
+            {
+                int row = Ui.Find<Label>(screen, "timingPeriod" + n + "Label2").Top;
+                Assert.InRange(Ui.Find<DateTimePicker>(screen, "mode2Period" + n + "DateTimePicker").Top - row, -6, 6);
+                Assert.InRange(Ui.Find<NumericUpDown>(screen, "mode2Period" + n + "NumericUpDown").Top - row, -6, 6);
+            }
+        }
+
         [Fact]
         public void LedLoadConfiguration3WritesExportsAndImportsTheInductionSettings()
         {
             Open<LEDConfigurationForm3>("LEDLoadConfig3", screen =>
             {
-                // Each light-control period's time and percentage stand on the row of its caption.
-                for (int n = 1; n <= 6; n++)
-                {
-                    int row = Ui.Find<Label>(screen, "timingPeriod" + n + "Label2").Top;
-                    Assert.InRange(Ui.Find<DateTimePicker>(screen, "mode2Period" + n + "DateTimePicker").Top - row, -6, 6);
-                    Assert.InRange(Ui.Find<NumericUpDown>(screen, "mode2Period" + n + "NumericUpDown").Top - row, -6, 6);
-                }
+                PeriodsStandOnTheirRows(screen);
                 TextBox delay = Ui.Find<TextBox>(screen, "IrdDelayTextBox");
                 NumericUpDown period1 = Ui.Find<NumericUpDown>(screen, "IrdPeriod1NumericUpDown");
                 Assert.Equal(Succeeded, Ui.Click(screen, "readControllerButton", messages));
@@ -358,6 +363,7 @@ namespace SolarStationMonitor.Tests
         {
             Open<LEDConfigurationForm4>("LEDLoadConfig4", screen =>
             {
+                PeriodsStandOnTheirRows(screen);
                 NumericUpDown delays = Ui.Find<NumericUpDown>(screen, "turnOnOffDelaysNumericUpDown");
                 Assert.Equal(Succeeded, Ui.Click(screen, "readControllerButton", messages));
                 Assert.Equal(5, delays.Value);
