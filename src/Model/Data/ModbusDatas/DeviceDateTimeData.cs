@@ -39,7 +39,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
             {
                 ds.AddRange(BitConverter.GetBytes((ushort)IPAddress.HostToNetworkOrder((short)u)));
             }
-            // Byte order on the wire is minute, second, hour, day, year offset from 2000, month; a
+            // Byte order on the wire is minute, second, day, hour, year offset from 2000, month; a
             // zero or out-of-range byte makes the DateTime constructor throw.
             this.DateTime = new DateTime(ds[4]+2000, ds[5], ds[2], ds[3], ds[0], ds[1]);
             NotifyObserver();
