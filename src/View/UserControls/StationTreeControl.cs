@@ -320,7 +320,7 @@ namespace SolarStationMonitor.View.UserControls
         /// <returns>新增的節點</returns>
         public TreeNode AddPortNameNode(string nodeName)
         {
-            TreeNode portNode = this.GenerateNode(nodeName, 1);
+            TreeNode portNode = this.GenerateNode(nodeName, PortImageIndex);
             portNode.Tag = nodeName;
             this.stationExplorerRoot.Nodes.Add(portNode);
             portNode.ContextMenuStrip = this.portContextMenuStrip;
@@ -337,7 +337,7 @@ namespace SolarStationMonitor.View.UserControls
         {
             if (isPortExisted)
                 return this.AddPortNameNode(nodeName);
-            TreeNode portNode = this.GenerateNode(nodeName, 1);
+            TreeNode portNode = this.GenerateNode(nodeName, PortImageIndex);
             portNode.Tag = nodeName;
             portNode.Text = nodeName + "(" + MultiLanguageBunble.GetString("SerialPortNotFound") + ")";
             this.stationExplorerRoot.Nodes.Add(portNode);
@@ -360,9 +360,9 @@ namespace SolarStationMonitor.View.UserControls
                 // A station under a present port gets the normal image; one under a missing port
                 // gets the grey image.
                 if (portNode.Text == portNode.Tag.ToString())
-                    stationNode = this.GenerateNode(nodeName, 3);
+                    stationNode = this.GenerateNode(nodeName, NormalStationImageIndex);
                 else
-                    stationNode = this.GenerateNode(nodeName, 4);
+                    stationNode = this.GenerateNode(nodeName, GrayStationImageIndex);
                 portNode.Nodes.Add(stationNode);
             }
             else
@@ -370,7 +370,7 @@ namespace SolarStationMonitor.View.UserControls
                 // A station whose port has no node yet gets a new port node created in the missing
                 // state, so its station starts grey.
                 TreeNode node = this.AddPortNameNode(portName, false);
-                stationNode = this.GenerateNode(nodeName, 4);
+                stationNode = this.GenerateNode(nodeName, GrayStationImageIndex);
                 node.Nodes.Add(stationNode);
             }
             stationNode.ContextMenuStrip = this.contextMenuStrip;
@@ -440,7 +440,7 @@ namespace SolarStationMonitor.View.UserControls
             if (nodeToRemove.Nodes.Count != 0)
             {
                 string nodeText = portNode + "(" + MultiLanguageBunble.GetString("SerialPortNotFound") + ")";
-                SetPortNodeStatus(nodeToRemove, nodeText, 4);
+                SetPortNodeStatus(nodeToRemove, nodeText, GrayStationImageIndex);
             }
             else
                 this.stationExplorerRoot.Nodes.Remove(nodeToRemove);
