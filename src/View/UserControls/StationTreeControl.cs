@@ -695,10 +695,10 @@ namespace SolarStationMonitor.View.UserControls
             for (int i = 0; i < count; i++)
             {
                 TreeNode portNode = portNodes[i];
-                // Despite its name, the flag is true when the port is missing, because Text
-                // differs from Tag. Only missing ports with no stations are collected.
-                bool isExisted = portNode.Text != portNode.Tag.ToString();
-                if (isExisted && portNode.Nodes.Count == 0)
+                // A port is missing when its Text differs from its Tag. Only missing ports with
+                // no stations are collected.
+                bool isMissing = portNode.Text != portNode.Tag.ToString();
+                if (isMissing && portNode.Nodes.Count == 0)
                 {
                     nodeToRemove.Add(portNodes[i]);
                 }
