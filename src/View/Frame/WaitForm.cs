@@ -122,12 +122,11 @@ namespace SolarStationMonitor.View.Frame
             // Splits a count of seconds into four fields. For example, 90.5 gives 90500, which
             // formats as "00:01:30:500".
             int i = Convert.ToInt32(second * 1000);
-            int D = i / (60 * 60 * 1000);
-            int M = (i - D * (60 * 60 * 1000)) / (60 * 1000);
-            int S = (i - D * (60 * 60 * 1000) - M * (60 * 1000)) / (1000);
-            int MS = (i - D * (60 * 60 * 1000) - M * (60 * 1000) - S * (1000));
-            string s = String.Format("{0:00}:{1:00}:{2:00}:{3:000}", D, M, S, MS);
-            return s;
+            int H = i / (60 * 60 * 1000);
+            int M = (i - H * (60 * 60 * 1000)) / (60 * 1000);
+            int S = (i - H * (60 * 60 * 1000) - M * (60 * 1000)) / (1000);
+            int MS = (i - H * (60 * 60 * 1000) - M * (60 * 1000) - S * (1000));
+            return String.Format("{0:00}:{1:00}:{2:00}:{3:000}", H, M, S, MS);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
