@@ -135,16 +135,16 @@ namespace SolarStationMonitor.Model
         public MaintenanceRecordData[] ReadMaintenanceRecords()
         {
             IOperation<List<string>> operation = OperationFactory.CreateMaintenanceRecordReadOperation(StationName);
-            List<string>[] datas = operation.Operate();
+            List<string>[] rows = operation.Operate();
             // When no rows come back, the list already held in memory is kept and returned
             // unchanged.
-            if (datas.Length != 0)
+            if (rows.Length != 0)
             {
                 maintenanceRecords = new List<MaintenanceRecordData>();
-                MaintenanceRecordData[] tempArray = new MaintenanceRecordData[datas.Length];
-                for (int i = 0; i < datas.Length; i++)
+                MaintenanceRecordData[] tempArray = new MaintenanceRecordData[rows.Length];
+                for (int i = 0; i < rows.Length; i++)
                 {
-                    tempArray[i] = new MaintenanceRecordData(datas[i].ToArray());
+                    tempArray[i] = new MaintenanceRecordData(rows[i].ToArray());
                 }
                 // MaxRecordNumber depends on the list being in ascending number order. For
                 // example, 3, 1, 2 becomes 1, 2, 3, so the last entry is 3.

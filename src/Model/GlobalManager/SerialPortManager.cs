@@ -24,7 +24,7 @@ namespace SolarStationMonitor.Model.GlobalManager
 
         List<SerialPort> serialPortList = new List<SerialPort>();
 
-        ManagerData data = new ManagerData(0);
+        ManagerData data = new ManagerData(ManagerType.SerialPortManager);
         public Data.IData Data { get { return this.data; } }
 
         /// <summary>
@@ -125,12 +125,12 @@ namespace SolarStationMonitor.Model.GlobalManager
         {
             List<SerialPort> spList = new List<SerialPort>();
             List<List<string>> allSerialPortInfo = new List<List<string>>();
-            string[] outsetSerialPortName = SerialPort.GetPortNames();
+            string[] presentPortNames = SerialPort.GetPortNames();
             SerialPortData data = new SerialPortData();
             IOperation<List<string>> operation =
                 OperationFactory.CreateSqlReadTableOperation(data.TableName);
             allSerialPortInfo.AddRange(operation.Operate());
-            foreach (string name in outsetSerialPortName)
+            foreach (string name in presentPortNames)
             {
                 foreach (List<string> info in allSerialPortInfo)
                 {

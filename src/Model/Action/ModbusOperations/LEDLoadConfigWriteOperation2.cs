@@ -21,8 +21,8 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
         {
             int writeArrayLength = WriteData.WriteArray.Length;
             ushort[] writeArray = WriteData.WriteArray;
-            int k = ((LEDLoadConfigData2)WriteData).ControlMode;
-            switch (k)
+            int controlMode = ((LEDLoadConfigData2)WriteData).ControlMode;
+            switch (controlMode)
             {
                 // Modes 0 and 1 use values 0 to 3, so the array needs at least six values with the
                 // final pair.
@@ -36,7 +36,7 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
                 case 5:
                     // Mode 4 gives 0x000A and mode 5 gives 0x14. Each value picks one of the two
                     // branches below.
-                    int l = k == 4 ? 0x000A : 0x14;
+                    int l = controlMode == 4 ? 0x000A : 0x14;
                     if (l == 0x000A)
                     {
                         Master.WriteDeviceHoldingRegister(0x903D, writeArray.Slice(0, 1).ToArray());

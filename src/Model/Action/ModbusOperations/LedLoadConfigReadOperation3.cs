@@ -135,22 +135,22 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
             receiveData.AddRange(r30002New);
 
             //读取36929开始的29个16位寄存器
-            UInt16?[] r36927 = Master.ForceToReadRegisters(36929, 29);
-            int count36927 = Monitor.LedLoadConfigRegOffset8.Length;
-            UInt16[] _36927 = new UInt16[count36927];
-            for (int i = 0; i < count36927; i++)
+            UInt16?[] r36929 = Master.ForceToReadRegisters(36929, 29);
+            int count36929 = Monitor.LedLoadConfigRegOffset8.Length;
+            UInt16[] _36929 = new UInt16[count36929];
+            for (int i = 0; i < count36929; i++)
             {
                 int offset = Monitor.LedLoadConfigRegOffset8[i];
-                if (r36927[offset].HasValue)
+                if (r36929[offset].HasValue)
                 {
-                    _36927[i] = r36927[offset].Value;
+                    _36929[i] = r36929[offset].Value;
                 }
                 else
                 {
                     throw new RegisterNotFoundException(MultiLanguageBunble.GetString("RegisterNotFound"));
                 }
             }
-            receiveData.AddRange(_36927);
+            receiveData.AddRange(_36929);
 
             //读取36994开始的10个16位寄存器
             UInt16?[] r36994 = Master.ForceToReadRegisters(36994, 10);

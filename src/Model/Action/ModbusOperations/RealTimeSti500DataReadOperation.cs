@@ -72,19 +72,19 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations {
 
             buffer.AddRange(data30);
             // WORD ⇒ dataTable[60],[61],[62],[63] 40033-40036
-            var nullable24817 =
+            var nullable36912 =
                 this.Master.ForceToReadRegisters(36912, 4);
-            ushort[] data24817 = new ushort[4];
-            for (int i = 0; i < data24817.Length; i++) {
-                if (nullable24817[i] == null) {
+            ushort[] data36912 = new ushort[4];
+            for (int i = 0; i < data36912.Length; i++) {
+                if (nullable36912[i] == null) {
                     throw new 
                         RegisterNotFoundException(MultiLanguage.MultiLanguageBunble.GetString("RegisterNotFound"));
                 } else {
-                    data24817[i] = (ushort)nullable24817[i];
+                    data36912[i] = (ushort)nullable36912[i];
                 }
             }
 
-            buffer.AddRange(data24817);
+            buffer.AddRange(data36912);
             var booleans17 = this.Master.ReadDeviceCoils(17, 1);
             // Convert.ToByte gives 1 for true and 0 for false. The coil order matches the writes
             // in Sti500ControlModeOperation.
