@@ -14,8 +14,7 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations
         {
             // Reads three registers from 0x9013. Unlike the forced reads, the result is returned
             // without a per-register check.
-            ushort[] result = Master.ReadDeviceHoldingRegister(0x9013, 3);
-            return result;
+            return Master.ReadDeviceHoldingRegister(0x9013, 3);
         }
     }
 }

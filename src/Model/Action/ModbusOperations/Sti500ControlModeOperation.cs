@@ -75,9 +75,9 @@ namespace SolarStationMonitor.Model.Action.ModbusOperations {
             // Coils 17, 15 and 4 are the ones read back at the end of
             // RealTimeSti500DataReadOperation. Each write is a separate request, so a failure part
             // way leaves the earlier coils already changed.
-            this.Master.WriteDeviceCoil((ushort)17, this.remoteControll);
-            this.Master.WriteDeviceCoil((ushort)15, this.openOrClose);
-            this.Master.WriteDeviceCoil((ushort)4, this.savingMode);
+            this.Master.WriteDeviceCoil(17, this.remoteControll);
+            this.Master.WriteDeviceCoil(15, this.openOrClose);
+            this.Master.WriteDeviceCoil(4, this.savingMode);
             // Nothing is read back, so callers get null.
             return null;
         }

@@ -20,8 +20,7 @@ namespace SolarStationMonitor.Model.Action.SettingsOperations {
         /// </summary>
         public string ReadPropertyValue(string propertyName) {
             TSettings defaultSettings = settings.Default;
-            string str = defaultSettings[propertyName].ToString();
-            return str;
+            return defaultSettings[propertyName].ToString();
         }
         public void WritePropertyValue(string propertyName, object propertyValue) {
             TSettings defaultSettings = settings.Default;

@@ -42,8 +42,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
 
         public override string[] GetDisplayArray()
         {
-            string[] displayDataArray = new string[0];
-            return displayDataArray;
+            return new string[0];
         }
         #endregion
     }

@@ -47,8 +47,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
 
         public override string[] GetDisplayArray()
         {
-            string[] display = new string[] { DateTime.ToLongDateString(), DateTime.ToLongTimeString() };
-            return display;
+            return new string[] { DateTime.ToLongDateString(), DateTime.ToLongTimeString() };
         }
 
     }

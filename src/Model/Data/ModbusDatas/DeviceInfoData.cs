@@ -33,8 +33,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
 
         public override string[] GetDisplayArray()
         {
-            string[] d={companyName,deviceModel,deviceVersion,deviceSN}; 
-            return d;
+            return new string[] { companyName, deviceModel, deviceVersion, deviceSN };
         }
     }
 }

@@ -60,10 +60,9 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas {
         public override string[] GetDisplayArray() {
             // The order matches Initialize, so the display index equals the source index; null
             // entries are passed through unchanged.
-            string[] values = new[]{
+            return new[]{
                 companyName,deviceModel,deviceVersion,deviceSN
             };
-            return values;
         }
     }
 }

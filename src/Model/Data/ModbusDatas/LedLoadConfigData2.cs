@@ -223,7 +223,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas {
         /// Any other element type leaves registers null, and the first access throws.
         /// </summary>
         public override void Initialize<T>(T[] data) {
-            ushort[] registers = (object)data as ushort[];
+            ushort[] registers = data as ushort[];
             turnOnVolt = DataConverter.UshortToFloat(registers[0]);
             // Delays are kept as raw register values and are sent back unscaled.
             turnOnDelay = registers[1];

@@ -46,7 +46,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas {
                     case 4:         //一般时控开
                         // A second register of 0 goes with one on/off pair; case 5 sends 1 with
                         // two pairs.
-                        temp.Add(3); temp.Add((ushort)(0));
+                        temp.Add(3); temp.Add(0);
                         DateTime[] dates = new DateTime[] { turnOnTime1, turnOffTime1 };
                         foreach (DateTime date in dates) {
                             // Each time takes three registers, seconds then minutes then hours, so
@@ -107,7 +107,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas {
         /// registers null, and the first access throws.
         /// </summary>
         public override void Initialize<T>(T[] data) {
-            ushort[] registers = (object)data as ushort[];
+            ushort[] registers = data as ushort[];
             // The mode depends on register 4 and registers 20–21 together.
             controlMode = DataConverter.UshortsToLoadControlMode11(registers[4], registers.Slice(20, 2).ToArray());
             turnOnTime1 = DataConverter.UshortsToDateTime(registers.Slice(7, 3).ToArray());

@@ -189,8 +189,8 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
                         break;
                     case 4:
                         {
-                            values.Add((UInt16)3);
-                            values.Add((UInt16)0);
+                            values.Add(3);
+                            values.Add(0);
                             // Each time is written as three words in second, minute, hour order.
                             // For example, 18:30:00 becomes 0, 30, 18.
                             var timingEnumerator = (new DateTime[]{ turnOnTime1, turnOffTime1 }).GetEnumerator();
@@ -213,8 +213,8 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
                         }
                     case 5:
                         {
-                            values.Add((UInt16)3);
-                            values.Add((UInt16)1);
+                            values.Add(3);
+                            values.Add(1);
                             var timingEnumerator = (new DateTime[]{
                                 turnOnTime1, turnOffTime1, turnOnTime2, turnOffTime2 }).GetEnumerator();
                             // Four times at three words each give twelve words, placed between the
@@ -242,7 +242,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
                             break;
                         }
                     case 2:
-                        values.Add((UInt16)1);
+                        values.Add(1);
                         values.Add(DataConverter.FloatToUshort(turnOnVolt));
                         values.Add((UInt16)turnOnDelay);
                         values.Add(DataConverter.FloatToUshort(turnOffVolt));
@@ -251,7 +251,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
                         break;
                     case 3:
                         {
-                            values.Add((UInt16)2);
+                            values.Add(2);
                             var periodEnumerator = (new DateTime[] { mode2Period1,mode2Period2,mode2Period3 })
                                 .GetEnumerator();
                             for (int i = 0; i < 3; i++)
@@ -285,7 +285,7 @@ namespace SolarStationMonitor.Model.Data.ModbusDatas
                         {
                             // In this mode the light-control thresholds and delays come before the
                             // period words, unlike mode 3 where the periods come first.
-                            values.Add((UInt16)4);
+                            values.Add(4);
                             values.Add(DataConverter.FloatToUshort(turnOnVolt));
                             values.Add((UInt16)turnOnDelay);
                             values.Add(DataConverter.FloatToUshort(turnOffVolt));

@@ -50,7 +50,7 @@ namespace SolarStationMonitor.Model.Data.SqlDatas
         public override void Initialize<T>(T[] data)
         {
             // If T is not string, the cast gives null and the next line throws.
-            string[] values = (object)data as string[];
+            string[] values = data as string[];
             StationName = values[0];
             number = values[1];
             recordDescription = values[2];
