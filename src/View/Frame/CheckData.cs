@@ -8,56 +8,56 @@ namespace SolarStationMonitor.View.Frame
         public static byte[] CRC16_C(byte[] data)
         {
             // CRC register starts as 0xFFFF, split into high and low bytes; the result is returned
-            // low byte first.
-            byte CRCH = 0xFF;
-            byte CRCL = 0xFF;
+            // high byte first.
+            byte crcLow = 0xFF;
+            byte crcHigh = 0xFF;
             byte byTemp;
 
-            byte CRCH_L = 0x01;
+            byte polyLow = 0x01;
 
-            byte CRCL_L = 0xA0;
-            byte lCRCH;
-            byte lCRCL;
+            byte polyHigh = 0xA0;
+            byte prevLow;
+            byte prevHigh;
             byte[] bytedata = data;
             for (int i = 0; i < bytedata.Length; i++)
             {
-                CRCH = (byte)(CRCH ^ bytedata[i]);
+                crcLow = (byte)(crcLow ^ bytedata[i]);
 
                 // Eight shifts per input byte; the 16-bit register is shifted right as two bytes,
-                // carrying bit 0 of the low byte into bit 7 of the high byte.
+                // carrying bit 0 of the high byte into bit 7 of the low byte.
                 for (int j = 0; j <= 7; j++)
                 {
-                    lCRCH = CRCH;
+                    prevLow = crcLow;
 
-                    lCRCL = CRCL;
+                    prevHigh = crcHigh;
 
-                    CRCL = (byte)(CRCL >> 1);
+                    crcHigh = (byte)(crcHigh >> 1);
 
-                    CRCH = (byte)(CRCH >> 1);
+                    crcLow = (byte)(crcLow >> 1);
 
-                    byTemp = (byte)(lCRCL & 0x01);
+                    byTemp = (byte)(prevHigh & 0x01);
 
                     if (byTemp == 0x01)
 
-                        CRCH = (byte)(CRCH | 0x80);
+                        crcLow = (byte)(crcLow | 0x80);
 
-                    byTemp = (byte)(lCRCH & 0x01);
+                    byTemp = (byte)(prevLow & 0x01);
 
-                    // The test uses the high byte's bit 0 from before the shift, which is the bit
+                    // The test uses the low byte's bit 0 from before the shift, which is the bit
                     // shifted out of the register.
                     if (byTemp == 0x01)
                     {
 
-                        CRCL = (byte)(CRCL ^ CRCL_L);
+                        crcHigh = (byte)(crcHigh ^ polyHigh);
 
-                        CRCH = (byte)(CRCH ^ CRCH_L);
+                        crcLow = (byte)(crcLow ^ polyLow);
 
                     }
 
                 }
 
             }
-            return new byte[2] { CRCL, CRCH };
+            return new byte[2] { crcHigh, crcLow };
         }
     }
 }

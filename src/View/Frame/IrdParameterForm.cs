@@ -474,7 +474,7 @@ namespace SolarStationMonitor.View.Frame
             this.Name = "IrdParameterForm";
             this.Tag = "IrdParameter";
             this.Text = "IrdParameterForm";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceParameterSettingForm_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.IrdParameterForm_FormClosed);
             this.mode1Panel.ResumeLayout(false);
             this.mode1Panel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.IrdPeriod5NumericUpDown)).EndInit();
@@ -729,7 +729,7 @@ namespace SolarStationMonitor.View.Frame
             controller.RequestAddObserver(this);
         }
 
-        private void DeviceParameterSettingForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void IrdParameterForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             controller.RequestRemoveObserver(this);
             // Monitoring is resumed only if this form was the one that paused it.

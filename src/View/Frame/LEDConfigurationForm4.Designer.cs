@@ -1516,7 +1516,7 @@ namespace SolarStationMonitor.View.Frame
             this.Controls.Add(this.controlModeGroupBox);
             this.Name = "LEDConfigurationForm4";
             this.Tag = "LEDLoadConfig4";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LedLoadConfigurationForm2_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LEDConfigurationForm4_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.doubleTimingNumericUpDown)).EndInit();
             this.mode2Panel.ResumeLayout(false);
             this.mode2Panel.PerformLayout();

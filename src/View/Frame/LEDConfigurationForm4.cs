@@ -677,7 +677,7 @@ namespace SolarStationMonitor.View.Frame
         //.txt文件，可通过不同的泛型构造打开或保存对话框
         private string GetFilePath<T>() where T : FileDialog, new()
         {
-            var saveFileDialog = new T
+            var dialog = new T
                                      {
                                          DefaultExt = "txt",
                                          Filter = "TxT File|*.txt",
@@ -685,9 +685,9 @@ namespace SolarStationMonitor.View.Frame
                                      };
             // The dialog result is ignored. On cancel FileName stays empty, and both callers test
             // for that.
-            saveFileDialog.ShowDialog();
+            dialog.ShowDialog();
 
-            return saveFileDialog.FileName;
+            return dialog.FileName;
         }
 
         //读写操作时站点名称锁死，操作完成后解锁
@@ -977,7 +977,7 @@ namespace SolarStationMonitor.View.Frame
         }
 
         //移除观察者;测试时发现此窗口关闭时不会触发selectchanged
-        private void LedLoadConfigurationForm2_FormClosed(object sender, FormClosedEventArgs e)
+        private void LEDConfigurationForm4_FormClosed(object sender, FormClosedEventArgs e)
         {
             controller.RequestRemoveObserver(this);
             //光控和手控模式下可能取消了对中介者的带参替代, 原有暂停处理无效

@@ -323,7 +323,7 @@ namespace SolarStationMonitor.View.Frame {
             controller.RequestWriteLedLoadConfig(stationNameComboBox.Text, this);
         }
 
-        private void LoadConfigurationForm_FormClosed(object sender, FormClosedEventArgs e) {
+        private void LedLoadConfigurationForm_FormClosed(object sender, FormClosedEventArgs e) {
             controller.RequestRemoveObserver(this); 
             if(pauseMonitor){
                 mediator.ColleagueChanged("StartFromPause");
@@ -558,18 +558,18 @@ namespace SolarStationMonitor.View.Frame {
                 // Each of displayControl[8] and [9] packs into one register, hour in the high byte
                 // and minute in the low byte. 18:30 becomes 0x121E = 4638. An empty text falls
                 // back to the current time.
-                List<byte> timeHex = new List<byte>();
+                List<byte> periodBytes = new List<byte>();
                 for (int i = 0; i < 2; ++i) {
-                    DateTime onDate = displayControl[i + 8].Text == ""
+                    DateTime time = displayControl[i + 8].Text == ""
                                         ? DateTime.Now
                                         : Convert.ToDateTime(displayControl[i + 8].Text);
-                    timeHex.AddRange(new byte[]{
-                        (byte)onDate.Hour, (byte)onDate.Minute
+                    periodBytes.AddRange(new byte[]{
+                        (byte)time.Hour, (byte)time.Minute
                     });
                 }
-                ushort[] nightTimeHex = ModbusUtility.NetworkBytesToHostUInt16(timeHex.ToArray());
-                writeData[5] = nightTimeHex[0];
-                writeData[6] = nightTimeHex[1];
+                ushort[] periodWords = ModbusUtility.NetworkBytesToHostUInt16(periodBytes.ToArray());
+                writeData[5] = periodWords[0];
+                writeData[6] = periodWords[1];
                 // Both night pickers use the "mm" format, so the minute field of each carries the
                 // number. nightHour is limited to minutes 3..24 and stands for hours. 10 and 5
                 // pack into 0x0A05.
@@ -1818,7 +1818,7 @@ namespace SolarStationMonitor.View.Frame {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Tag = "LEDLoadConfig";
             this.Text = "LEDConfigurationForm";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LoadConfigurationForm_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LedLoadConfigurationForm_FormClosed);
             this.Load += new System.EventHandler(this.LedLoadConfigurationForm_Load);
             this.controlModeGroupBox.ResumeLayout(false);
             this.controlModeGroupBox.PerformLayout();

@@ -42,8 +42,8 @@ namespace SolarStationMonitor.View.Frame
 
                 int dotIndex = strInput.IndexOf('.');
 
-                bool flag = dotIndex != -1;
-                if (flag)
+                bool hasDot = dotIndex != -1;
+                if (hasDot)
                 {
                     // 要输入的字符不是小数点和退格键，则判断小数点后面的位数是否超出范围
                     if (e.KeyChar == '.')
@@ -63,13 +63,13 @@ namespace SolarStationMonitor.View.Frame
                         // Rejects a digit typed anywhere after the dot when the fractional part
                         // is already full. With "3.14", 2 places and the caret at 2 or 3, the key
                         // is blocked.
-                        bool flag1 = start > dotIndex
+                        bool fractionFull = start > dotIndex
                             && currentAfterDotLength >= expectedLength && selectLength == 0;
                         // Rejects any digit typed beyond the allowed number of places after the
                         // dot.
-                        bool flag2 = start - dotIndex > expectedLength;
+                        bool pastAllowedPlaces = start - dotIndex > expectedLength;
 
-                        if (flag1 || flag2)
+                        if (fractionFull || pastAllowedPlaces)
                         {
                             e.Handled = true;
                             return;
@@ -112,11 +112,10 @@ namespace SolarStationMonitor.View.Frame
                 int selectLength = txt.SelectionLength;
                 int textLength = txt.TextLength;
 
-                // This index is the position of an existing minus sign, not of a dot.
-                int dotIndex = strInput.IndexOf('-');
+                int minusIndex = strInput.IndexOf('-');
 
-                bool flag = dotIndex != -1;
-                if (flag)
+                bool hasMinus = minusIndex != -1;
+                if (hasMinus)
                 {
                     // At most one minus sign is allowed in the text.
                     if (e.KeyChar == '-')
