@@ -444,43 +444,43 @@ namespace SolarStationMonitor.View.Frame
                 }
                 array[1] = "DoubleTiming: " + (this.doubleTimingCheckBox.Checked ? "1" : "0");
                 array[2] = "UnderVCtrl: " + (this.batUnderVolCtrlCheckBox.Checked ? "1" : "0");
-                for (int j = 0; j < 16; j++)
+                for (int i = 0; i < 16; i++)
                 {
-                    array[j + 3] = this.displayControl[j].Tag.ToString() + ": " + this.displayControl[j].Text;
+                    array[i + 3] = this.displayControl[i].Tag.ToString() + ": " + this.displayControl[i].Text;
                 }
                 // NumericUpDown entries are saved as Value rather than Text, so the line keeps the
                 // number the control actually holds.
-                for (int k = 16; k < 26; k++)
+                for (int i = 16; i < 26; i++)
                 {
-                    array[k + 3] = this.displayControl[k].Tag.ToString() + ": " + ((NumericUpDown)this.displayControl[k]).Value.ToString();
+                    array[i + 3] = this.displayControl[i].Tag.ToString() + ": " + ((NumericUpDown)this.displayControl[i]).Value.ToString();
                 }
-                for (int l = 26; l < 30; l++)
+                for (int i = 26; i < 30; i++)
                 {
-                    array[l + 3] = this.displayControl[l].Tag.ToString() + ": " + this.displayControl[l].Text;
+                    array[i + 3] = this.displayControl[i].Tag.ToString() + ": " + this.displayControl[i].Text;
                 }
-                for (int m = 30; m < 38; m++)
+                for (int i = 30; i < 38; i++)
                 {
-                    array[m + 3] = this.displayControl[m].Tag.ToString() + ": " + this.displayControl[m].Text;
+                    array[i + 3] = this.displayControl[i].Tag.ToString() + ": " + this.displayControl[i].Text;
                 }
-                for (int n = 38; n < 42; n++)
+                for (int i = 38; i < 42; i++)
                 {
-                    array[n + 3] = this.displayControl[n].Tag.ToString() + ": " + ((NumericUpDown)this.displayControl[n]).Value.ToString();
+                    array[i + 3] = this.displayControl[i].Tag.ToString() + ": " + ((NumericUpDown)this.displayControl[i]).Value.ToString();
                 }
-                for (int num = 42; num < 45; num++)
+                for (int i = 42; i < 45; i++)
                 {
-                    array[num + 3] = this.displayControl[num].Tag.ToString() + ": " + this.displayControl[num].Text;
+                    array[i + 3] = this.displayControl[i].Tag.ToString() + ": " + this.displayControl[i].Text;
                 }
-                for (int num2 = 45; num2 < 48; num2++)
+                for (int i = 45; i < 48; i++)
                 {
-                    array[num2 + 3] = this.displayControl[num2].Tag.ToString() + ": " + ((NumericUpDown)this.displayControl[num2]).Value.ToString();
+                    array[i + 3] = this.displayControl[i].Tag.ToString() + ": " + ((NumericUpDown)this.displayControl[i]).Value.ToString();
                 }
-                for (int num3 = 48; num3 < 51; num3++)
+                for (int i = 48; i < 51; i++)
                 {
-                    array[num3 + 3] = this.displayControl[num3].Tag.ToString() + ": " + this.displayControl[num3].Text;
+                    array[i + 3] = this.displayControl[i].Tag.ToString() + ": " + this.displayControl[i].Text;
                 }
-                for (int num4 = 51; num4 < 54; num4++)
+                for (int i = 51; i < 54; i++)
                 {
-                    array[num4 + 3] = this.displayControl[num4].Tag.ToString() + ": " + ((NumericUpDown)this.displayControl[num4]).Value.ToString();
+                    array[i + 3] = this.displayControl[i].Tag.ToString() + ": " + ((NumericUpDown)this.displayControl[i]).Value.ToString();
                 }
                 // The last displayControl entry goes to the last line, index 57 = 54 + 3.
                 array[57] = this.displayControl[54].Tag.ToString() + ": " + this.displayControl[54].Text;
@@ -557,9 +557,9 @@ namespace SolarStationMonitor.View.Frame
                 // NetworkBytesToHostUInt16 reads each byte pair big-endian, so the hour becomes
                 // the high byte and the minute the low byte. For example, 18:30 gives {18, 30},
                 // which is 18*256+30 = 4638.
-                ushort[] array2 = Modbus.Utility.ModbusUtility.NetworkBytesToHostUInt16(list.ToArray());
-                array[5] = array2[0];
-                array[6] = array2[1];
+                ushort[] periodWords = Modbus.Utility.ModbusUtility.NetworkBytesToHostUInt16(list.ToArray());
+                array[5] = periodWords[0];
+                array[6] = periodWords[1];
                 // Both night values are taken from the pickers' Minute field. The night-hour
                 // picker's MinDate and MaxDate keep its minute within 3..24. For example, 10 and
                 // 30 give 10*256+30 = 2590.
@@ -576,17 +576,17 @@ namespace SolarStationMonitor.View.Frame
                 // Turn-on/off times 1-2 fill registers 7-18 in triples of second, minute, hour.
                 // TurnOnT1 goes to 7-9, TurnOffT1 to 10-12, TurnOnT2 to 13-15 and TurnOffT2 to
                 // 16-18.
-                for (int j = 0; j < 4; j++)
+                for (int i = 0; i < 4; i++)
                 {
-                    DateTime dateTime2 = (this.displayControl[j].Text != "") ? Convert.ToDateTime(this.displayControl[j].Text) : DateTime.Now;
-                    array[7 + 3 * j] = (ushort)dateTime2.Second;
-                    array[8 + 3 * j] = (ushort)dateTime2.Minute;
-                    array[9 + 3 * j] = (ushort)dateTime2.Hour;
+                    DateTime time = (this.displayControl[i].Text != "") ? Convert.ToDateTime(this.displayControl[i].Text) : DateTime.Now;
+                    array[7 + 3 * i] = (ushort)time.Second;
+                    array[8 + 3 * i] = (ushort)time.Minute;
+                    array[9 + 3 * i] = (ushort)time.Hour;
                 }
                 // Mode 2 percents 1-3, from displayControl[20..22], go to registers 23-25.
-                for (int k = 20; k < 23; k++)
+                for (int i = 20; i < 23; i++)
                 {
-                    array[k + 3] = (ushort)(Convert.ToUInt16(((NumericUpDown)this.displayControl[k]).Value) * 100);
+                    array[i + 3] = (ushort)(Convert.ToUInt16(((NumericUpDown)this.displayControl[i]).Value) * 100);
                 }
                 // The under-voltage enable is sent as 15 when checked and 0 when not.
                 // batUnVoltNumericUpDown is sent separately in register 37.
@@ -597,24 +597,24 @@ namespace SolarStationMonitor.View.Frame
                 array[28] = (ushort)(Convert.ToUInt16(this.manualNumericUpDown.Value) * 100);
                 // Mode 1 times 1-3, from displayControl[13..15], go to registers 29-31 as packed
                 // hour and minute. An empty picker text throws here because there is no fallback.
-                for (int l = 13; l < 16; l++)
+                for (int i = 13; i < 16; i++)
                 {
-                    DateTime dateTime3 = Convert.ToDateTime(this.displayControl[l].Text);
-                    array[l + 16] = Modbus.Utility.ModbusUtility.NetworkBytesToHostUInt16(new byte[]
+                    DateTime time = Convert.ToDateTime(this.displayControl[i].Text);
+                    array[i + 16] = Modbus.Utility.ModbusUtility.NetworkBytesToHostUInt16(new byte[]
 					{
-						(byte)dateTime3.Hour,
-						(byte)dateTime3.Minute
+						(byte)time.Hour,
+						(byte)time.Minute
 					})[0];
                 }
                 // Mode 1 percents 1-3 go to registers 32-34.
-                for (int m = 17; m < 20; m++)
+                for (int i = 17; i < 20; i++)
                 {
-                    array[m + 15] = (ushort)(Convert.ToUInt16(((NumericUpDown)this.displayControl[m]).Value) * 100);
+                    array[i + 15] = (ushort)(Convert.ToUInt16(((NumericUpDown)this.displayControl[i]).Value) * 100);
                 }
                 // The single-timing and double-timing percents go to registers 35 and 36.
-                for (int n = 23; n < 25; n++)
+                for (int i = 23; i < 25; i++)
                 {
-                    array[n + 12] = (ushort)(Convert.ToUInt16(((NumericUpDown)this.displayControl[n]).Value) * 100);
+                    array[i + 12] = (ushort)(Convert.ToUInt16(((NumericUpDown)this.displayControl[i]).Value) * 100);
                 }
                 // The battery value is sent unscaled. UpdateView divides a read value by 100 when
                 // it is above 100.
@@ -622,9 +622,9 @@ namespace SolarStationMonitor.View.Frame
                 array[38] = DataConverter.FloatToUshort((float)Convert.ToDouble(this.ratedVoltageTextBox.Text));
                 array[39] = DataConverter.FloatToUshort((float)Convert.ToDouble(this.ratedCurrentTextBox.Text));
                 // Power takes two registers, 40 and 41, while voltage and current take one each.
-                ushort[] array3 = DataConverter.DoubleToUshorts(Convert.ToDouble(this.ratedPowerTextBox.Text));
-                array[40] = array3[0];
-                array[41] = array3[1];
+                ushort[] ratedPowerWords = DataConverter.DoubleToUshorts(Convert.ToDouble(this.ratedPowerTextBox.Text));
+                array[40] = ratedPowerWords[0];
+                array[41] = ratedPowerWords[1];
                 array[42] = Modbus.Utility.ModbusUtility.NetworkBytesToHostUInt16(new byte[]
 				{
 					(byte)this.mode2Period4DateTimePicker.Value.Hour,
@@ -632,12 +632,12 @@ namespace SolarStationMonitor.View.Frame
 				})[0];
                 // Turn-on/off times 3-4 fill registers 43-54 as second, minute, hour triples, with
                 // the same layout as registers 7-18.
-                for (int num = 0; num < 4; num++)
+                for (int i = 0; i < 4; i++)
                 {
-                    DateTime dateTime4 = (this.displayControl[30 + num].Text != "") ? Convert.ToDateTime(this.displayControl[30 + num].Text) : DateTime.Now;
-                    array[43 + 3 * num] = (ushort)dateTime4.Second;
-                    array[44 + 3 * num] = (ushort)dateTime4.Minute;
-                    array[45 + 3 * num] = (ushort)dateTime4.Hour;
+                    DateTime time = (this.displayControl[30 + i].Text != "") ? Convert.ToDateTime(this.displayControl[30 + i].Text) : DateTime.Now;
+                    array[43 + 3 * i] = (ushort)time.Second;
+                    array[44 + 3 * i] = (ushort)time.Minute;
+                    array[45 + 3 * i] = (ushort)time.Hour;
                 }
                 array[55] = (ushort)(Convert.ToUInt16(this.mode2Period4NumericUpDown.Value) * 100);
                 array[56] = Modbus.Utility.ModbusUtility.NetworkBytesToHostUInt16(new byte[]
@@ -671,12 +671,12 @@ namespace SolarStationMonitor.View.Frame
                 array[64] = (ushort)(Convert.ToUInt16(this.mode1Period5NumericUpDown.Value) * 100);
                 array[65] = (ushort)(Convert.ToUInt16(this.mode1Period6NumericUpDown.Value) * 100);
                 // Turn-on/off times 5-6 fill registers 66-77 as triples.
-                for (int num2 = 0; num2 < 4; num2++)
+                for (int i = 0; i < 4; i++)
                 {
-                    DateTime dateTime5 = (this.displayControl[34 + num2].Text != "") ? Convert.ToDateTime(this.displayControl[34 + num2].Text) : DateTime.Now;
-                    array[66 + 3 * num2] = (ushort)dateTime5.Second;
-                    array[67 + 3 * num2] = (ushort)dateTime5.Minute;
-                    array[68 + 3 * num2] = (ushort)dateTime5.Hour;
+                    DateTime time = (this.displayControl[34 + i].Text != "") ? Convert.ToDateTime(this.displayControl[34 + i].Text) : DateTime.Now;
+                    array[66 + 3 * i] = (ushort)time.Second;
+                    array[67 + 3 * i] = (ushort)time.Minute;
+                    array[68 + 3 * i] = (ushort)time.Hour;
                 }
                 array[78] = (ushort)(Convert.ToUInt16(this.doubleTimingNumericUpDown3.Value) * 100);
                 array[79] = (ushort)(Convert.ToUInt16(this.doubleTimingNumericUpDown4.Value) * 100);
@@ -1985,12 +1985,12 @@ namespace SolarStationMonitor.View.Frame
             {
                 if (data is LEDLoadConfigData2)
                 {
-                    LEDLoadConfigData2 lEDLoadConfigData = data as LEDLoadConfigData2;
-                    string[] displayArray = lEDLoadConfigData.GetDisplayArray();
+                    LEDLoadConfigData2 configData = data as LEDLoadConfigData2;
+                    string[] displayArray = configData.GetDisplayArray();
                     // ControlMode uses its own numbering, not the register 4 codes from
                     // WriteOperationArray. For example, mode 2 is written as 2 but read back as
                     // case 3.
-                    switch (lEDLoadConfigData.ControlMode)
+                    switch (configData.ControlMode)
                     {
                         case 1:
                             this.manuallyDefaultOnRadioButton.Checked = true;
@@ -2031,9 +2031,9 @@ namespace SolarStationMonitor.View.Frame
                     {
                         DisplayText.Set(this.displayControl[i], displayArray[i + 1]);
                     }
-                    for (int j = 16; j < 25; j++)
+                    for (int i = 16; i < 25; i++)
                     {
-                        ((NumericUpDown)this.displayControl[j]).Value = Convert.ToDecimal(displayArray[j + 1]);
+                        ((NumericUpDown)this.displayControl[i]).Value = Convert.ToDecimal(displayArray[i + 1]);
                     }
                     // Takes either scaled or plain readings. For example, 2500 shows as 25, while
                     // 80 stays 80.
@@ -2045,9 +2045,9 @@ namespace SolarStationMonitor.View.Frame
                     {
                         ((NumericUpDown)this.displayControl[25]).Value = Convert.ToDecimal(displayArray[26]);
                     }
-                    for (int k = 26; k < 30; k++)
+                    for (int i = 26; i < 30; i++)
                     {
-                        DisplayText.Set(this.displayControl[k], displayArray[k + 1]);
+                        DisplayText.Set(this.displayControl[i], displayArray[i + 1]);
                     }
                     // From index 31 on, displayArray no longer follows displayControl order, so
                     // each field is assigned by its own index.
@@ -2300,37 +2300,37 @@ namespace SolarStationMonitor.View.Frame
                     }
                     // This loop includes displayControl[25], the battery value, as a plain
                     // NumericUpDown value. UpdateView rescales that field when it is above 100.
-                    for (int j = 16; j < 26; j++)
+                    for (int i = 16; i < 26; i++)
                     {
-                        ((NumericUpDown)this.displayControl[j]).Value = Convert.ToDecimal(list[j + 3]);
+                        ((NumericUpDown)this.displayControl[i]).Value = Convert.ToDecimal(list[i + 3]);
                     }
-                    for (int k = 26; k < 30; k++)
+                    for (int i = 26; i < 30; i++)
                     {
-                        DisplayText.Set(this.displayControl[k], list[k + 3]);
+                        DisplayText.Set(this.displayControl[i], list[i + 3]);
                     }
-                    for (int l = 30; l < 38; l++)
+                    for (int i = 30; i < 38; i++)
                     {
-                        DisplayText.Set(this.displayControl[l], list[l + 3]);
+                        DisplayText.Set(this.displayControl[i], list[i + 3]);
                     }
-                    for (int m = 38; m < 42; m++)
+                    for (int i = 38; i < 42; i++)
                     {
-                        ((NumericUpDown)this.displayControl[m]).Value = Convert.ToDecimal(list[m + 3]);
+                        ((NumericUpDown)this.displayControl[i]).Value = Convert.ToDecimal(list[i + 3]);
                     }
-                    for (int n = 42; n < 45; n++)
+                    for (int i = 42; i < 45; i++)
                     {
-                        DisplayText.Set(this.displayControl[n], list[n + 3]);
+                        DisplayText.Set(this.displayControl[i], list[i + 3]);
                     }
-                    for (int num = 45; num < 48; num++)
+                    for (int i = 45; i < 48; i++)
                     {
-                        ((NumericUpDown)this.displayControl[num]).Value = Convert.ToDecimal(list[num + 3]);
+                        ((NumericUpDown)this.displayControl[i]).Value = Convert.ToDecimal(list[i + 3]);
                     }
-                    for (int num2 = 48; num2 < 51; num2++)
+                    for (int i = 48; i < 51; i++)
                     {
-                        DisplayText.Set(this.displayControl[num2], list[num2 + 3]);
+                        DisplayText.Set(this.displayControl[i], list[i + 3]);
                     }
-                    for (int num3 = 51; num3 < 54; num3++)
+                    for (int i = 51; i < 54; i++)
                     {
-                        ((NumericUpDown)this.displayControl[num3]).Value = Convert.ToDecimal(list[num3 + 3]);
+                        ((NumericUpDown)this.displayControl[i]).Value = Convert.ToDecimal(list[i + 3]);
                     }
                     DisplayText.Set(this.displayControl[54], list[57]);
                     MessageBox.Show(MultiLanguageBunble.GetString("ImportSettingSuccessfully"));
