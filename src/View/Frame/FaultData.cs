@@ -17,12 +17,11 @@ namespace SolarStationMonitor.View.Frame
         /// </summary>
         public static byte[] ReadInfo(byte[] sequence, InterData owner)
         {
-            InterData temp = new InterData();
             int N = 15;
             byte[] DataF1 = new byte[N];
             DataF1[0] = sequence[0];//设备地址
-            DataF1[1] = Convert.ToByte(0x46);//功能码70
-            DataF1[2] = Convert.ToByte(0x01);//故障类型
+            DataF1[1] = 0x46;//功能码70
+            DataF1[2] = 0x01;//故障类型
             
             DataF1[3] = owner.TimePicker1Second;//起始时间秒
             DataF1[4] = owner.TimePicker1Minute;//起始时间分
@@ -39,9 +38,8 @@ namespace SolarStationMonitor.View.Frame
             DataF1[14] = owner.TimePicker2Year;//结束时间年
 
             byte[] dataF = new byte[N + 2];//+CRC校验两位，所以长度应该+2
-            byte[] CRC = new byte[2];
             // The CRC covers only the 15 payload bytes. CRC[1] is placed before CRC[0].
-            CRC = CheckData.CRC16_C(DataF1);
+            byte[] CRC = CheckData.CRC16_C(DataF1);
             for (int i = 0; i < N; i++)
             {
                 dataF[i] = DataF1[i];
@@ -57,12 +55,11 @@ namespace SolarStationMonitor.View.Frame
         /// </summary>
         public static byte[] ReadData(int[] sequence, InterData owner)
         {
-            InterData temp = new InterData();
             int N = 11;
             byte[] DataF1 = new byte[N];
             DataF1[0] = Convert.ToByte(sequence[0]);//设备地址
-            DataF1[1] = Convert.ToByte(0x47);//功能码71
-            DataF1[2] = Convert.ToByte(0x01);//故障类型
+            DataF1[1] = 0x47;//功能码71
+            DataF1[2] = 0x01;//故障类型
             
             // Sends sequence[1] most significant byte first, e.g. 16909060 (0x01020304) gives 1,
             // 2, 3, 4. A negative value yields negative remainders and throws.
@@ -72,14 +69,13 @@ namespace SolarStationMonitor.View.Frame
             DataF1[6] = Convert.ToByte(sequence[1]%65536%256);
 
             // These three bytes are always sent as zero.
-            DataF1[7] = Convert.ToByte(0);
-            DataF1[8] = Convert.ToByte(0);
-            DataF1[9] = Convert.ToByte(0);
+            DataF1[7] = 0;
+            DataF1[8] = 0;
+            DataF1[9] = 0;
 
             DataF1[10] = Convert.ToByte(sequence[2]);//故障编号
             byte[] dataF = new byte[N + 2];
-            byte[] CRC = new byte[2];
-            CRC = CheckData.CRC16_C(DataF1);
+            byte[] CRC = CheckData.CRC16_C(DataF1);
             for (int i = 0; i < N; i++)
             {
                 dataF[i] = DataF1[i];

@@ -608,7 +608,7 @@ namespace SolarStationMonitor.View.Frame
                         {
                             // Convert.ToUInt16 throws on fractional text or on values above 65535.
                             // ValuesInRange caps this entry at 999 before a write is requested.
-                            list.Add(CurrentTextBoxes[i].Text == "" ? (ushort)0 : (ushort)Convert.ToUInt16(CurrentTextBoxes[i].Text));
+                            list.Add(CurrentTextBoxes[i].Text == "" ? (ushort)0 : Convert.ToUInt16(CurrentTextBoxes[i].Text));
                         }
                         else if (i < 4)
                         {

@@ -745,24 +745,24 @@ namespace SolarStationMonitor.View.Frame
                 // from manual off.
                 if (this.manuallyDefaultOnRadioButton.Checked)
                 {
-                    values[4] = (ushort)0;
+                    values[4] = 0;
                 }
                 else if (this.manuallyDefaultOffRadioButton.Checked)
                 {
-                    values[4] = (ushort)0;
+                    values[4] = 0;
                 }
                 else if (this.timingRadioButton.Checked)
                 {
-                    values[4] = (ushort)3;
+                    values[4] = 3;
                     values[20] = (ushort)(this.doubleTimingCheckBox.Checked ? 1 : 0);
                 }
                 else if (this.lightControlRadioButton.Checked)
                 {
-                    values[4] = (ushort)1;
+                    values[4] = 1;
                 }
                 else
                 {
-                    values[4] = (ushort)2;
+                    values[4] = 2;
                 }
                 values[21] = (ushort)(this.manuallyDefaultOnRadioButton.Checked ? 1 : 0);
 
