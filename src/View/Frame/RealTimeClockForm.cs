@@ -380,12 +380,12 @@ namespace SolarStationMonitor.View.Frame
             // milliseconds are dropped.
             DateTime date = Convert.ToDateTime(localDateDateTimePicker.Text);
             DateTime time = Convert.ToDateTime(localTimeDateTimePicker.Text);
-            DateTime DateTime = new DateTime(date.Year, date.Month, date.Day, time.Hour, time.Minute, time.Second);
+            DateTime deviceDateTime = new DateTime(date.Year, date.Month, date.Day, time.Hour, time.Minute, time.Second);
             
             // The requested value is shown at once. A failed status result clears it again.
-            controllerTimeTextBox.Text = DateTime.ToString();
+            controllerTimeTextBox.Text = deviceDateTime.ToString();
 
-            controller.RequestWriteDeviceDateTime(stationNameComboBox.Text, DateTime);
+            controller.RequestWriteDeviceDateTime(stationNameComboBox.Text, deviceDateTime);
         }
 
         private void RealTimeClockForm_FormClosed(object sender, FormClosedEventArgs e)

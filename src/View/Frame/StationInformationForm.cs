@@ -241,9 +241,9 @@ namespace SolarStationMonitor.View.Frame
                                 //尝试打开数据库
                                 myConnection.Open();
                                 //创建执行语句的command对象
-                                OleDbCommand myCommandInsert = new OleDbCommand(tableAddSQL, myConnection);
+                                OleDbCommand createTableCommand = new OleDbCommand(tableAddSQL, myConnection);
                                 //插入语句执行
-                                myCommandInsert.ExecuteNonQuery();
+                                createTableCommand.ExecuteNonQuery();
                                 //关闭连接
                                 myConnection.Close();
 
@@ -309,7 +309,7 @@ namespace SolarStationMonitor.View.Frame
         }
 
         //检查当前站点的表是否已存在
-        public bool GetTables(OleDbConnection conn)
+        public bool StationTableExists(OleDbConnection conn)
         {
             // Initialize a counter.
             int conunter = 0;
@@ -325,11 +325,11 @@ namespace SolarStationMonitor.View.Frame
                 // table exists.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    string addTabelName = dt.Rows[i]["TABLE_NAME"].ToString();
+                    string tableName = dt.Rows[i]["TABLE_NAME"].ToString();
                     // This must build the name exactly as the create and delete statements do,
                     // unquoted, because the schema lists bare names.
                     string tableNameNow = serialPortNameComboBox.Text + stationNameTextBox.Text + controllerIDTextBox.Text;
-                    if (addTabelName == tableNameNow)
+                    if (tableName == tableNameNow)
                         conunter++;                                                    
                 }
             }
@@ -1874,12 +1874,12 @@ namespace SolarStationMonitor.View.Frame
                         myConnection.Open();
                         // An existing table for this port, station and device is emptied rather
                         // than recreated, so its columns keep the types they were created with.
-                        if (!GetTables(myConnection))//新站点则需要创建新表
+                        if (!StationTableExists(myConnection))//新站点则需要创建新表
                         {
                             //创建执行语句的command对象
-                            OleDbCommand myCommandInsert = new OleDbCommand(tableAddSQL, myConnection);
+                            OleDbCommand createTableCommand = new OleDbCommand(tableAddSQL, myConnection);
                             //插入语句执行
-                            myCommandInsert.ExecuteNonQuery();
+                            createTableCommand.ExecuteNonQuery();
                             //关闭连接
                             myConnection.Close();
 
@@ -1888,9 +1888,9 @@ namespace SolarStationMonitor.View.Frame
                         else   //老站点则直接删除
                         {
                             //创建执行语句的command对象
-                            OleDbCommand myCommandInsert = new OleDbCommand(tableDeleSQL, myConnection);
+                            OleDbCommand clearTableCommand = new OleDbCommand(tableDeleSQL, myConnection);
                             //插入语句执行
-                            myCommandInsert.ExecuteNonQuery();
+                            clearTableCommand.ExecuteNonQuery();
                             //关闭连接
                             myConnection.Close();
                             this.Close();
@@ -1972,14 +1972,14 @@ namespace SolarStationMonitor.View.Frame
 
         /// <summary>
         /// 在界面上显示添加按钮
-        /// command为真时显示添加按钮、隐藏更新按钮，否则显示更新按钮时，隐藏添加按钮
+        /// showAdd为真时显示添加按钮、隐藏更新按钮，否则显示更新按钮时，隐藏添加按钮
         /// </summary>
-        /// <param name="command"></param>
-        private void ShowAddButton(bool command)
+        /// <param name="showAdd"></param>
+        private void ShowAddButton(bool showAdd)
         {
-            this.addButton.Visible = command;
+            this.addButton.Visible = showAdd;
             // Exactly one of Add and Update is visible; they share the same position on the form.
-            this.updateButton.Visible = (command!=true);
+            this.updateButton.Visible = (showAdd!=true);
         }
         /// <summary>
         /// 设置界面上的控件是否允许使用

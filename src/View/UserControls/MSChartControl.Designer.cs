@@ -61,7 +61,7 @@ namespace SolarStationMonitor.View.UserControls
             this.chart.Text = "chart";
             this.chart.Click += new System.EventHandler(this.chart_Click);
             this.chart.DoubleClick += new System.EventHandler(this.chart_DoubleClick);
-            this.chart.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.chart1_MouseWheel);
+            this.chart.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.chart_MouseWheel);
             // 
             // saveFileDialog
             // 

@@ -211,7 +211,7 @@ namespace SolarStationMonitor.View.UserControls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void chart1_MouseWheel(object sender, MouseEventArgs e)
+        private void chart_MouseWheel(object sender, MouseEventArgs e)
         {
             if (e.Delta < 0)
             {

@@ -15,8 +15,8 @@ namespace SolarStationMonitor.View.UserControls
     /// </summary>
     public partial class MenuBarControl : UserControl, IMultiLanguage, IColleague, IView
     {
-        private ToolStripItem[] items1;
-        private ToolStripItem[] items2;
+        private ToolStripItem[] translatedItems;
+        private ToolStripItem[] administratorItems;
         private IMediator mediator;
         private IUserAndSettingController userController;
 
@@ -66,7 +66,7 @@ namespace SolarStationMonitor.View.UserControls
             get { return globalMonitoringToolStripMenuItem; }
         }
 
-        public ToolStripMenuItem RealTimeClockItem
+        public ToolStripMenuItem RealTimeMonitoringItem
         {
             get { return realTimeMonitoringToolStripMenuItem; }
         }
@@ -77,12 +77,12 @@ namespace SolarStationMonitor.View.UserControls
         /// </summary>
         public void ChangeLanguage()
         {
-            foreach (ToolStripItem item in items1)
+            foreach (ToolStripItem item in translatedItems)
             {
                 item.Text = MultiLanguageBunble.GetString(item.Tag.ToString());
             }
 
-            foreach (ToolStripItem item in items2)
+            foreach (ToolStripItem item in administratorItems)
             {
                 item.Text = MultiLanguageBunble.GetString(item.Tag.ToString());
             }
@@ -96,7 +96,7 @@ namespace SolarStationMonitor.View.UserControls
             // These entries are only translated. Every item in either array needs a non-null Tag,
             // because ChangeLanguage calls Tag.ToString(). The Chinese and English items are left
             // out, so they keep their fixed labels.
-            items1 = new ToolStripItem[]
+            translatedItems = new ToolStripItem[]
                  {
                      systemToolStripMenuItem,
                      userSwitchToolStripMenuItem,
@@ -146,7 +146,7 @@ namespace SolarStationMonitor.View.UserControls
             // These entries are enabled only for administrators by UpdateView. Three of them are
             // top-level menus, so disabling one also closes off its whole submenu. Each one is
             // also translated in ChangeLanguage.
-            items2 = new ToolStripItem[]
+            administratorItems = new ToolStripItem[]
                          {
                              logOffToolStripMenuItem,
                              changePasswordToolStripMenuItem,
@@ -229,7 +229,7 @@ namespace SolarStationMonitor.View.UserControls
         {
             // The data passed in must be UserData; the cast gives null for any other type.
             UserData user = data as UserData;
-            foreach (ToolStripItem item in items2)
+            foreach (ToolStripItem item in administratorItems)
             {
                 item.Enabled = user.IsAdministrator;
             }

@@ -161,9 +161,9 @@ namespace SolarStationMonitor.View.UserControls
             bool synchronizing = synchronize && DateTime.Now >= lastSynchronized.AddDays(synchronizeDays);
             if (synchronizing)
                 lastSynchronized = DateTime.Now;
-            foreach (string[] name in manager.ModbusController.RequestGetDisplayStations())
+            foreach (string[] stationRow in manager.ModbusController.RequestGetDisplayStations())
             {
-                IStationDataModel station = StationDataManager.Default[name[0]];
+                IStationDataModel station = StationDataManager.Default[stationRow[0]];
                 if (station == null)
                     continue;
                 if (synchronizing)

@@ -429,21 +429,21 @@ namespace SolarStationMonitor.View.UserControls
         /// <summary>
         /// 移除PortName節點
         /// </summary>
-        /// <param name="portNode">節點名稱</param>
-        private void RemovePortNode(string portNode)
+        /// <param name="portName">節點名稱</param>
+        private void RemovePortNode(string portName)
         {
-            TreeNode nodeToRemove = this.FindPortNode(portNode);
-            if (nodeToRemove == null)
+            TreeNode portNode = this.FindPortNode(portName);
+            if (portNode == null)
                 return;
             // A port that still has stations is kept but marked missing, and its stations are
             // greyed with image 4. Only a port with no stations is taken out of the tree.
-            if (nodeToRemove.Nodes.Count != 0)
+            if (portNode.Nodes.Count != 0)
             {
-                string nodeText = portNode + "(" + MultiLanguageBunble.GetString("SerialPortNotFound") + ")";
-                SetPortNodeStatus(nodeToRemove, nodeText, GrayStationImageIndex);
+                string nodeText = portName + "(" + MultiLanguageBunble.GetString("SerialPortNotFound") + ")";
+                SetPortNodeStatus(portNode, nodeText, GrayStationImageIndex);
             }
             else
-                this.stationExplorerRoot.Nodes.Remove(nodeToRemove);
+                this.stationExplorerRoot.Nodes.Remove(portNode);
         }
 
         #endregion  private method
@@ -482,8 +482,8 @@ namespace SolarStationMonitor.View.UserControls
             }
             else if (data is UserData)
             {
-                UserData managedata = data as UserData;
-                this.SetToolStripMenuItemEnabled(managedata.IsAdministrator);
+                UserData userData = data as UserData;
+                this.SetToolStripMenuItemEnabled(userData.IsAdministrator);
             }
             else if (data is OperationStatusData)
             {
@@ -725,15 +725,15 @@ namespace SolarStationMonitor.View.UserControls
             TreeNode node = this.FindPortNode(nodeName);
             // The station names are copied first. RequestRemoveStation can notify this view, and
             // the view rebuilds the tree while the node's children are being walked.
-            List<string> stationNodeToRemove = new List<string>();
+            List<string> stationNamesToRemove = new List<string>();
             foreach (TreeNode stationNode in node.Nodes)
             {
-                stationNodeToRemove.Add(stationNode.Text);
+                stationNamesToRemove.Add(stationNode.Text);
             }
 
-            foreach (string stationNode in stationNodeToRemove)
+            foreach (string stationName in stationNamesToRemove)
             {
-                this.manager.SqlAndManagerController.RequestRemoveStation(stationNode);
+                this.manager.SqlAndManagerController.RequestRemoveStation(stationName);
             }
             this.stationExplorerRoot.Nodes.Remove(node);
         }

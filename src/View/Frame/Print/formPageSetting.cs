@@ -52,14 +52,14 @@ namespace SolarStationMonitor.View.Frame.Print
         }
 
         /// <summary>
-        /// haf must hold at least two entries: header text, then footer text.
+        /// headerFooter must hold at least two entries: header text, then footer text.
         /// </summary>
-        public formPageSetting(PageSettings pagesettingf, string[] haf, PrintMaster printMaster)
+        public formPageSetting(PageSettings pageSettings, string[] headerFooter, PrintMaster printMaster)
         {
             this.InitializeComponent();
             this.printMaster = printMaster;
-            this.txtHeader.Text = haf[0];
-            this.txtFooter.Text = haf[1];
+            this.txtHeader.Text = headerFooter[0];
+            this.txtFooter.Text = headerFooter[1];
             // The margin boxes are read-only, so these values are what SetPage always parses.
             this.txtMarginBottom.Text = "10";
             this.txtMarginLeft.Text = "10";
@@ -67,23 +67,23 @@ namespace SolarStationMonitor.View.Frame.Print
             this.txtMarginTop.Text = "10";
             // A paper name other than these four leaves the combo with no selection, so SetPage
             // then keeps the existing PaperSize.
-            if (pagesettingf.PaperSize.PaperName == "A3")
+            if (pageSettings.PaperSize.PaperName == "A3")
             {
                 this.combPageSize.SelectedIndex = 0;
             }
-            else if (pagesettingf.PaperSize.PaperName == "A4")
+            else if (pageSettings.PaperSize.PaperName == "A4")
             {
                 this.combPageSize.SelectedIndex = 1;
             }
-            else if (pagesettingf.PaperSize.PaperName == "B4")
+            else if (pageSettings.PaperSize.PaperName == "B4")
             {
                 this.combPageSize.SelectedIndex = 2;
             }
-            else if (pagesettingf.PaperSize.PaperName == "B5")
+            else if (pageSettings.PaperSize.PaperName == "B5")
             {
                 this.combPageSize.SelectedIndex = 3;
             }
-            if (pagesettingf.Landscape)
+            if (pageSettings.Landscape)
             {
                 this.radLandscapeTrue.Checked = true;
             }
@@ -135,12 +135,12 @@ namespace SolarStationMonitor.View.Frame.Print
         /// </summary>
         private void btOK_Click(object sender, EventArgs e)
         {
-            this.SetHandF();
+            this.SetHeaderAndFooter();
             this.SetPage();
             printMaster.SetPrintSetting(this);
         }
 
-        private void SetHandF()
+        private void SetHeaderAndFooter()
         {
             this.HeaderandFooter[0] = this.txtHeader.Text;
             this.HeaderandFooter[1] = this.txtFooter.Text;
