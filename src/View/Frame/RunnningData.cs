@@ -10,7 +10,6 @@ namespace SolarStationMonitor.View.Frame
     {
         public static byte[] ReadInfo(byte[] sequence, InterData owner)
         {
-            InterData data = new InterData();
             // There are 15 payload bytes: address, function 70, a zero byte, then the start and
             // end times as second, minute, hour, day, month, year. The 2 CRC bytes bring the frame
             // to 17.
@@ -32,10 +31,9 @@ namespace SolarStationMonitor.View.Frame
             _yibiao_time_offlineDataPacket[13] = owner.TimePicker2Month;
             _yibiao_time_offlineDataPacket[14] = owner.TimePicker2Year;
             byte[] temp = new byte[length + 2];
-            byte[] crc_l = new byte[2];
             // The CRC covers only the 15 payload bytes, so it must be computed before they are
             // copied into the longer frame.
-            crc_l = CheckData.CRC16_C(_yibiao_time_offlineDataPacket);
+            byte[] crc_l = CheckData.CRC16_C(_yibiao_time_offlineDataPacket);
             for (int i = 0; i < length; i++)
                 temp[i] = _yibiao_time_offlineDataPacket[i];
             // The two CRC bytes go out in reverse of the order the helper returns them, index 1
@@ -48,11 +46,10 @@ namespace SolarStationMonitor.View.Frame
 
         public static byte[] ReadData(int [] sequence,InterData owner)
         {
-                InterData data = new InterData();
                 // There are 11 payload bytes: address, function 71, a zero byte, then two 4-byte
                 // values. The CRC brings the frame to 13.
                 int length=11;
-                byte[] writeDataPacket  = new byte[11];//书写数据包
+                byte[] writeDataPacket  = new byte[length];//书写数据包
                 
                 writeDataPacket[0] =Convert .ToByte(sequence[0]);//地址
                 writeDataPacket[1] = Convert.ToByte(71);
@@ -70,8 +67,7 @@ namespace SolarStationMonitor.View.Frame
                 writeDataPacket[9] = Convert.ToByte((sequence[2] % (65536)) / 256);
                 writeDataPacket[10] = Convert.ToByte((sequence[2] % (65536)) % 256);
                 byte[] temp = new byte[length + 2];
-                byte[] crc_l = new byte[2];
-                crc_l = CheckData.CRC16_C(writeDataPacket);
+                byte[] crc_l = CheckData.CRC16_C(writeDataPacket);
                 for (int i = 0; i < length; i++)
                     temp[i] = writeDataPacket[i];
                 // As in ReadInfo, CRC byte 1 precedes byte 0.

@@ -250,7 +250,7 @@ namespace SolarStationMonitor.View.UserControls
             // Cancel saves nothing (FileName would still hold the last chosen path).
             if (saveFileDialog.ShowDialog() != DialogResult.OK)
                 return;
-            string path = saveFileDialog.FileName.ToString();  //打开保存对话框设置路径和照片名
+            string path = saveFileDialog.FileName;  //打开保存对话框设置路径和照片名
             // The image is saved on a white background, and the on-screen Control colour is
             // restored afterwards in both branches.
             SetBackColor(Color.White);
