@@ -245,12 +245,14 @@ namespace SolarStationMonitor.Tests
                     Find<TextBox>(dialog, "controllerIDTextBox").Text = "1";
                     Find<TextBox>(dialog, "monitorPeriodsTextBox").Text = "9";
                     Click(dialog, "addButton");
+                    Find<TextBox>(dialog, "monitorPeriodsTextBox").Text = "99999999999";
+                    Click(dialog, "addButton");
                     Find<TextBox>(dialog, "monitorPeriodsTextBox").Text = "10";
                     Find<TextBox>(dialog, "stationNameTextBox").Text = existing;
                     Click(dialog, "addButton");
                     Assert.False(dialog.IsDisposed);
                 });
-                Assert.Equal(new[] { Said("CannotBeBlank"), Said("IDInvalid"), Said("MonitorPeriods10"), Said("StationExsisted") }, said);
+                Assert.Equal(new[] { Said("CannotBeBlank"), Said("IDInvalid"), Said("MonitorPeriods10"), Said("InvalidInput"), Said("StationExsisted") }, said);
                 Assert.Null(StationInfoManager.Default[name]);
                 Assert.Equal(1, StationInfoManager.Default.Stations.Count(s => s.StationName == existing));
             }

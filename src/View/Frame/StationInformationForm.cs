@@ -1929,8 +1929,14 @@ namespace SolarStationMonitor.View.Frame
             {
                 // An empty period is allowed and skips this check; any value under 10 is rejected.
                 // Only digits reach here through LimitInputEvent, but typed overflow or pasted
-                // text can still make the conversion throw.
-                if (Convert.ToInt32(monitorPeriodsTextBox.Text) < 10)
+                // text is no number and is refused as invalid input.
+                int monitorPeriod;
+                if (!Int32.TryParse(monitorPeriodsTextBox.Text, out monitorPeriod))
+                {
+                    MessageBox.Show(MultiLanguageBunble.GetString("InvalidInput"));
+                    return false;
+                }
+                if (monitorPeriod < 10)
                 {
                     MessageBox.Show(MultiLanguageBunble.GetString("MonitorPeriods10"));
                     return false;
