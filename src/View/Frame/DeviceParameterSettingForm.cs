@@ -150,7 +150,7 @@ namespace SolarStationMonitor.View.Frame
                             // by 0x0000.
                             paras.Add((this.CurrentTextBoxes[i].Text == "") ? (ushort)0 : (ushort)(Asc(this.CurrentTextBoxes[i].Text)[0] * 256 + Asc(this.CurrentTextBoxes[i].Text)[1]));
                             paras.Add((this.CurrentTextBoxes[i].Text == "") ? (ushort)0 : (ushort)(Asc(this.CurrentTextBoxes[i].Text)[2] * 256 + Asc(this.CurrentTextBoxes[i].Text)[3]));
-                            paras.Add((this.CurrentTextBoxes[i].Text == "") ? (ushort)0 : (ushort)(Asc(this.CurrentTextBoxes[i].Text)[2] * 256 + Asc(this.CurrentTextBoxes[i].Text)[3]));
+                            paras.Add((this.CurrentTextBoxes[i].Text == "") ? (ushort)0 : (ushort)(Asc(this.CurrentTextBoxes[i].Text)[4] * 256 + Asc(this.CurrentTextBoxes[i].Text)[5]));
                         }
                     }
                     return paras.ToArray();
@@ -544,9 +544,10 @@ namespace SolarStationMonitor.View.Frame
 
        public static int[] Asc(string character)
        {
-           // The result always has four entries. Characters beyond the fourth are ignored, and
-           // missing ones stay 0 because the caught index error leaves the default value.
-           int[] result = new int[4];
+           // The result always has six entries, one for each character of the three password
+           // words. Characters beyond the sixth are ignored, and missing ones stay 0 because the
+           // caught index error leaves the default value.
+           int[] result = new int[6];
 
            // Non-ASCII characters are encoded by the ASCII encoder as '?' (0x3F).
            byte[] buffer = System.Text.Encoding.ASCII.GetBytes(character);
