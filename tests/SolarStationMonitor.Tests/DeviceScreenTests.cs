@@ -185,6 +185,8 @@ namespace SolarStationMonitor.Tests
 
                 // Each Write looks only at its own boxes: the others are left empty.
                 type(lithium, new string[2]);
+                type(common, new[] { "70", "-10.5", "90", "70", "1.5" });
+                Assert.Equal(MultiLanguageBunble.GetString("InvalidInput"), Ui.Click(screen, "updateDeviceButton", messages));
                 type(common, new[] { "70", "-10.5", "90", "70", "120" });
                 Assert.Equal(Succeeded, Ui.Click(screen, "updateDeviceButton", messages));
                 box("ControllerPasswordTextBox").Text = "5678";

@@ -163,8 +163,9 @@ namespace SolarStationMonitor.View.Frame
                         if (i == 4)
                         {
                             // The backlight timeout is sent as a plain integer seconds value, not
-                            // through FloatToUshort. Convert.ToUInt16 throws on text above 65535,
-                            // but ValuesInRange caps it at 999 first.
+                            // through FloatToUshort. Convert.ToUInt16 throws on a fraction or on
+                            // text above 65535, but ValuesInRange lets only whole numbers up to 999
+                            // through.
                             paras.Add((this.CurrentTextBoxes[i].Text == "") ? (ushort)0 : Convert.ToUInt16(this.CurrentTextBoxes[i].Text));
                         }
                         else if (i < 4)
@@ -439,7 +440,8 @@ namespace SolarStationMonitor.View.Frame
                 // reported as invalid input instead of out-of-range.
                 for (int i = 0; i < 5; i++)
                 {
-                    double val = Convert.ToDouble(CurrentTextBoxes[i].Text);
+                    // The backlight (4) is sent as a whole number, so a fraction is invalid input.
+                    double val = i == 4 ? Convert.ToInt32(CurrentTextBoxes[i].Text) : Convert.ToDouble(CurrentTextBoxes[i].Text);
                     if (val < MinValues[i] || val > MaxValues[i])
                     {
                         // The box's Tag doubles as the language key, so the message names the

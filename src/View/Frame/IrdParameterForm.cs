@@ -606,8 +606,7 @@ namespace SolarStationMonitor.View.Frame
                     {
                         if (i == 4)
                         {
-                            // Convert.ToUInt16 throws on fractional text or on values above 65535.
-                            // ValuesInRange caps this entry at 999 before a write is requested.
+                            // ValuesInRange lets only whole numbers from 0 to 999 through here.
                             list.Add(CurrentTextBoxes[i].Text == "" ? (ushort)0 : Convert.ToUInt16(CurrentTextBoxes[i].Text));
                         }
                         else if (i < 4)
@@ -884,7 +883,8 @@ namespace SolarStationMonitor.View.Frame
                 }
                 for (int i = 0; i <5 ; i++)
                 {
-                    double value = Convert.ToDouble(CurrentTextBoxes[i].Text);
+                    // Index 4 is sent as a whole number, so a fraction is invalid input.
+                    double value = i == 4 ? Convert.ToInt32(CurrentTextBoxes[i].Text) : Convert.ToDouble(CurrentTextBoxes[i].Text);
                     if (value < MinValues[i] || value > MaxValues[i])
                     {
                         MessageBox.Show(MultiLanguageBunble.GetString(CurrentTextBoxes[i].Tag.ToString()) + MultiLanguageBunble.GetString("NotInRange"));
