@@ -260,6 +260,23 @@ namespace SolarStationMonitor.Tests
             });
         }
 
+        /// <summary>
+        /// After a single-timing read the export records single timing (the double-timing tick is
+        /// hidden on screens 2-4); the device is left in light and time mode.
+        /// </summary>
+        private void SingleTimingReadIsExportedAsSingleTiming(Form screen)
+        {
+            Ui.Find<RadioButton>(screen, "timingRadioButton").Checked = true;
+            Ui.Find<TextBox>(screen, "ledRatedCurTextBox2").Text = "1";
+            Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
+            Ui.Click(screen, "readControllerButton", messages);
+            File.Delete(file);
+            Assert.Equal(Text("ExportDataSuccessfully"), Ui.Click(screen, "exportSettingsButton", messages));
+            Assert.Contains("DoubleTiming: 0", File.ReadAllLines(file));
+            Ui.Find<RadioButton>(screen, "mode2RadioButton").Checked = true;
+            Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
+        }
+
         [Fact]
         public void LedLoadConfiguration2KeepsTimingWithFourWorkPeriods()
         {
@@ -286,6 +303,7 @@ namespace SolarStationMonitor.Tests
                 mode2.Checked = true;
                 periods.Text = "1";
                 Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
+                SingleTimingReadIsExportedAsSingleTiming(screen);
             });
         }
 
@@ -355,6 +373,7 @@ namespace SolarStationMonitor.Tests
                 delay.Text = "30";
                 period1.Value = 100;
                 Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
+                SingleTimingReadIsExportedAsSingleTiming(screen);
             });
         }
 
@@ -376,6 +395,7 @@ namespace SolarStationMonitor.Tests
 
                 delays.Value = 5;
                 Assert.Equal(Succeeded, Ui.Click(screen, "writeControllerButton", messages));
+                SingleTimingReadIsExportedAsSingleTiming(screen);
                 Run<IrdParameterForm>(() => Ui.Find<Button>(screen, "IrdButton").PerformClick(), ird =>
                 {
                     Assert.Equal(Succeeded, Ui.Click(ird, "readControllerButton", messages));

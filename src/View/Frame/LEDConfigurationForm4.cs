@@ -553,6 +553,7 @@ namespace SolarStationMonitor.View.Frame
                                         break;
                                     case 4:
                                         timingRadioButton.Checked = true;
+                                        doubleTimingCheckBox.Checked = false;
                                         break;
                                     case 5:
                                         timingRadioButton.Checked = true;

@@ -2008,6 +2008,7 @@ namespace SolarStationMonitor.View.Frame
                             break;
                         case 4:
                             this.timingRadioButton.Checked = true;
+                            this.doubleTimingCheckBox.Checked = false;
                             break;
                         case 5:
                             this.timingRadioButton.Checked = true;
