@@ -405,7 +405,7 @@ namespace SolarStationMonitor.Tests
         }
 
         [Fact]
-        public void DecimalLimiterRefusesADigitPastTheAllowedPlaces()
+        public void DecimalLimitersRefuseADigitPastTheAllowedPlacesOrBeforeTheMinus()
         {
             TextBox box = new TextBox { Text = "3.14" };
             Func<int, char, bool> refused = (caret, key) =>
@@ -419,6 +419,16 @@ namespace SolarStationMonitor.Tests
             Assert.True(refused(4, '5'));
             Assert.False(refused(1, '5'));
             Assert.True(refused(0, '.'));
+
+            // A digit may follow a minus sign but not stand in front of it.
+            box.Text = "-5";
+            foreach (int caret in new[] { 0, 1 })
+            {
+                box.SelectionStart = caret;
+                KeyPressEventArgs press = new KeyPressEventArgs('3');
+                LimitInput.LimitInputAllowDotMinus(box, press);
+                Assert.Equal(caret == 0, press.Handled);
+            }
         }
     }
 }

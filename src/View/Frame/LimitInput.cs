@@ -137,8 +137,14 @@ namespace SolarStationMonitor.View.Frame
             }
             else
             {
-                // Digits, backspace and the dot follow the one-decimal-place rule.
+                // Digits, backspace and the dot follow the one-decimal-place rule, and none goes
+                // in front of a minus sign.
                 LimitInputAllowDot(sender, e, 1);
+                TextBox txt = sender as TextBox;
+                if (txt.SelectionStart == 0 && txt.SelectionLength == 0 && txt.Text.StartsWith("-"))
+                {
+                    e.Handled = true;
+                }
             }
         }
     }
